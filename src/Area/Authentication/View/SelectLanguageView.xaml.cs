@@ -1,0 +1,18 @@
+using DALDELIO.Infrastructure;
+using Xamarin.Forms.Xaml;
+
+namespace DALDELIO.Area.Authentication.View
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SelectLanguageView : BaseContentPage
+    {
+        /// <summary>
+        /// Passes hidenavbar false to the base page, while the XAML still sets
+        /// NavigationPage.HasNavigationBar to False.
+        /// </summary>
+        public SelectLanguageView() : base(hidenavbar: false)
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Xamarin.Forms;
+using DALDELIO.Infrastructure;
+using DALDELIO.Resource;
+
+namespace DALDELIO.Area.Dashboard.View
+{
+    public partial class LoadingPage : BaseContentPage
+    {
+        public LoadingPage() : base(false)
+        {
+            // Loads the XAML layout; the logo row gets three times the spinner row's height.
+            InitializeComponent();
+        }
+
+    }
+}

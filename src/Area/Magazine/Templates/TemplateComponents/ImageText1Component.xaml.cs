@@ -1,0 +1,182 @@
+using System;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+
+namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
+{
+    public partial class ImageText1Component : Grid
+    {
+        private double imageHeigth;
+        private double labelHeigth;
+
+        public ImageText1Component()
+        {
+            InitializeComponent();
+            imageHeigth = 0;
+            labelHeigth = 0;
+        }
+        #region Bindable Properties
+        public static readonly BindableProperty ImageURIProperty = BindableProperty.Create(
+            propertyName: "ImageURI",
+            returnType: typeof(string),
+            declaringType: typeof(ImageText1Component),
+            defaultValue: default(string),
+            defaultBindingMode: BindingMode.OneWay,
+            validateValue: null,
+            propertyChanged: ImageURIPropertyChanged
+            );
+        public string ImageURI
+        {
+            get { return (string)GetValue(ImageURIProperty); }
+            set { SetValue(ImageURIProperty, value); }
+        }
+        static void ImageURIPropertyChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            var control = (ImageText1Component)bindable;
+            control.SetImageURIPropertyChanged((string)newValue);
+        }
+        void SetImageURIPropertyChanged(string newValue)
+        {
+            ImageSource source = null;
+            // Any value starting with "http" is loaded as a URI, anything else as an embedded
+            // resource name; a null value throws here.
+            if (newValue.StartsWith("http"))
+            {
+                source = ImageSource.FromUri(new Uri(newValue));
+            }
+            else
+            {
+                source = ImageSource.FromResource(newValue);
+            }
+            if (MainThread.IsMainThread)
+            {
+                simpleImage.Source = source;
+                WidthRequest = 500;
+                simpleImage.WidthRequest = 500;
+            }
+            else
+            {
+                MainThread.BeginInvokeOnMainThread(() =>
+                 {
+                     simpleImage.Source = source;
+                     WidthRequest = 500;
+                     simpleImage.WidthRequest = 500;
+                 });
+            }
+        }
+        public static readonly BindableProperty TextProperty = BindableProperty.Create(
+            propertyName: "Text",
+            returnType: typeof(string),
+            declaringType: typeof(ImageText1Component),
+            defaultValue: default(string),
+            defaultBindingMode: BindingMode.OneWay,
+            validateValue: null,
+            propertyChanged: TextPropertyChanged
+            );
+        public string Text
+        {
+            get { return (string)GetValue(TextProperty); }
+            set { SetValue(TextProperty, value); }
+        }
+        static void TextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            var control = (ImageText1Component)bindable;
+            control.SetTextPropertyChanged((string)newValue);
+        }
+        void SetTextPropertyChanged(string newValue)
+        {
+            simpleTextLabel.Text = newValue;
+        }
+        /// <summary>
+        /// Registered under the property name "Text", the same name TextProperty uses.
+        /// </summary>
+        public static readonly BindableProperty TextBackroundColorProperty =BindableProperty.Create(
+            propertyName: "Text",
+            returnType: typeof(string),
+            declaringType: typeof(ImageText1Component),
+            defaultValue: default(string),
+            defaultBindingMode: BindingMode.OneWay,
+            validateValue: null,
+            propertyChanged: TextBackroundColorPropertyChanged
+            );
+        public string TextBackroundColor
+        {
+            get { return (string)GetValue(TextBackroundColorProperty); }
+            set { SetValue(TextBackroundColorProperty, value); }
+        }
+        static void TextBackroundColorPropertyChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            var control = (ImageText1Component)bindable;
+            control.SetTextBackroundColorPropertyChanged((string)newValue);
+        }
+        void SetTextBackroundColorPropertyChanged(string newValue)
+        {
+            // The value must be a hex colour string accepted by Color.FromHex.
+            Color color = Color.FromHex(newValue);
+            labelGrid.BackgroundColor = color;
+        }
+        #endregion
+        void simpleImage_Success(object sender, FFImageLoading.Forms.CachedImageEvents.SuccessEventArgs e)
+        {
+            var deviceScreenModel = App.deviceScreenModel;
+            var fullsizeImageHeight = e.ImageInformation.OriginalHeight;
+            var fullsizeImageWidth = e.ImageInformation.OriginalWidth;
+            var screenWidth = deviceScreenModel.WidthXamarin - 20;
+            // Original sizes are in pixels, so dividing by density puts them in the same units as
+            // WidthXamarin.
+            var imageWidth = fullsizeImageWidth / deviceScreenModel.Density;
+            var imageGHeight = fullsizeImageHeight / deviceScreenModel.Density;
+            // Scale factor that stretches the image's device-independent width to the screen width
+            // less 20; e.g. a 1080-pixel-wide image at density 3 is 360 wide, and on a 380-wide
+            // screen the factor is 1.
+            var multiplexor = screenWidth / imageWidth;
+            var extraPixels = 2;
+            // The trim grows from 2 to 3 only for images taller than 600 source pixels, before
+            // density scaling.
+            if (fullsizeImageHeight > 600)
+            {
+                extraPixels = 3;
+            }       
+            imageHeigth = imageGHeight * multiplexor -extraPixels;
+            SetHeights();       
+        }
+    
+        void simpleTextLabel_SizeChanged(object sender, System.EventArgs e)
+        {
+            labelHeigth = simpleTextLabel.Height;
+            SetHeights();
+        }
+        private void SetHeights()
+        {
+            double calculatedHeight;
+            // Heights arrive from two independent events, image load and label resize, so nothing
+            // is applied until both have reported a positive value.
+            if (labelHeigth > 0 && imageHeigth > 0)
+            {
+                // The caption's top sits at 0.73 of the image height, so the part below the image
+                // is the caption height minus the 0.27 it covers. Subtracting 0.35 keeps extra
+                // overlap, and +20 pads the bottom; e.g. label 100, image 400 gives 100 - 140 + 20
+                // = -20, so the grid is 20 shorter than the image.
+                calculatedHeight = labelHeigth - (imageHeigth * 0.35) + 20;
+                // Size requests must be set on the main thread; the work is posted there when this
+                // runs from a loader or layout callback on another thread.
+                if (MainThread.IsMainThread)
+                {
+                    HeightRequest = imageHeigth + calculatedHeight;
+                    simpleImage.HeightRequest = imageHeigth;
+                    relative.HeightRequest = imageHeigth;
+                }
+                else
+                {
+                    MainThread.BeginInvokeOnMainThread(() =>
+                    {
+                        HeightRequest = imageHeigth + calculatedHeight;
+                        simpleImage.HeightRequest = imageHeigth;
+                        relative.HeightRequest = imageHeigth;
+                    });
+                }
+            }
+       
+        }
+    }
+}

@@ -1,0 +1,232 @@
+using DALDELIO.Model.Notifications;
+using DALDELIO.Model.Token;
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Xamarin.Essentials;
+
+namespace DALDELIO.Extensions
+{
+    /// <summary>
+    /// Account, store and per-customer notification state kept in Xamarin.Essentials SecureStorage.
+    /// Every value is stored as a string.
+    /// </summary>
+    public static class SecureStorageExtension
+    {
+        private const string APPCountry = "Country";
+        private const string APPAccount = "UserAccount";
+        private const string NotificationStatusKey = "NotificationStatus";
+
+        // Set
+        private static async Task setData(string PreferenceKey, string value)
+        {
+            await SecureStorage.SetAsync(PreferenceKey, value);
+        }
+        // Async Get
+        private static async Task<string> getData(string PreferenceKey)
+        {
+            return await SecureStorage.GetAsync(PreferenceKey);
+        }
+
+        //Delete all
+        public static void RemoveAll()
+        {
+            SecureStorage.RemoveAll();
+        }
+
+        // Store Functions
+        public static async Task SetStore(int Store)
+        {
+            await setData(APPCountry, Store.ToString());
+        }
+        /// <summary>
+        /// Returns 0 when no store has been saved or the saved text is not an integer.
+        /// </summary>
+        public static async Task<int> GetStore()
+        {
+            var SavedData = await getData(APPCountry);
+            if (int.TryParse(SavedData, out var intSavedData))
+            {
+                return intSavedData;
+            }
+            else
+            {
+                return 0;
+            }
+        }
+
+        // User Functions
+        public static async Task<bool> IsGuest()
+        {
+            return (await GetAccountAsync()).IsGuest;
+        }
+        public static async Task SetAccount(AccountToken Account)
+        {
+            var SavedData = JsonConvert.SerializeObject(Account);
+            await setData(APPAccount, SavedData);
+        }
+        // Async Get
+        public static async Task<AccountToken> GetAccountAsync()
+        {
+            var SavedData = await getData(APPAccount);
+            AccountToken AccountToken = null;
+
+            if (!string.IsNullOrEmpty(SavedData))
+            {
+                AccountToken = JsonConvert.DeserializeObject<AccountToken>(SavedData);
+            }
+
+            return AccountToken;
+        }
+        // Get
+        public static AccountToken GetAccount()
+        {
+            var SavedData = getData(APPAccount).ConfigureAwait(false).GetAwaiter().GetResult();
+            AccountToken AccountToken = null;
+
+            if (!string.IsNullOrEmpty(SavedData))
+            {
+                AccountToken = JsonConvert.DeserializeObject<AccountToken>(SavedData);
+            }
+
+            return AccountToken;
+        }
+        /// <summary>
+        /// SecureStorage.Remove runs synchronously, so the account is gone before the returned task
+        /// completes.
+        /// </summary>
+        public static async Task RemoveAccount()
+        {
+            SecureStorage.Remove(APPAccount);
+        }
+
+
+        // Notifications
+        public static async Task<NotificationStatusModel> SetNotificationStatusModel(NotificationStatusModel notificationStatusModel)
+        {
+            // first we remove the customer id
+            notificationStatusModel.CustomerId = 0;
+
+            var notificationStatusModels = await getData(NotificationStatusKey).ConfigureAwait(false);
+
+            List<NotificationStatusModel> listOfNotifications = new List<NotificationStatusModel>();
+
+            if (!string.IsNullOrEmpty(notificationStatusModels))
+                listOfNotifications = JsonConvert.DeserializeObject<List<NotificationStatusModel>>(notificationStatusModels);
+
+            if (!listOfNotifications.Any(x => x.Id == notificationStatusModel.Id))
+                listOfNotifications.Add(notificationStatusModel);
+            else
+                notificationStatusModel = listOfNotifications.FirstOrDefault(x => x.Id == notificationStatusModel.Id);
+
+            var save = JsonConvert.SerializeObject(listOfNotifications);
+            await setData(NotificationStatusKey, save);
+
+            return notificationStatusModel;
+        }
+        // Async Get
+        public static async Task<List<NotificationStatusModel>> GetNotifications()
+        {
+            List<NotificationStatusModel> listOfNotifications = new List<NotificationStatusModel>();
+            
+            AccountToken account = null;
+            if (MainThread.IsMainThread)
+                account = GetAccountAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+            else
+                MainThread.BeginInvokeOnMainThread(() => { account = GetAccountAsync().ConfigureAwait(false).GetAwaiter().GetResult(); });
+
+            if (account != null)
+            {
+                var SavedData = await getData(NotificationStatusKey);
+
+                if (!string.IsNullOrEmpty(SavedData))
+                    listOfNotifications = JsonConvert.DeserializeObject<List<NotificationStatusModel>>(SavedData);
+
+                if (listOfNotifications.Any())
+                {
+                    // Check if guest notification was added in an ID 0
+                    if (listOfNotifications.Any(a => a.CustomerId == 0))
+                    {
+                        for (int i = 0; i < listOfNotifications.Count; i++)
+                        {
+                            if (listOfNotifications[i].CustomerId == 0)
+                            {
+                                // Unclaimed entries are written back with the current customer's
+                                // id. They are then no longer visible to a different account.
+                                listOfNotifications[i].CustomerId = account.CustomerId;
+                            }
+                        }
+
+                        var notifications = JsonConvert.SerializeObject(listOfNotifications);
+                        await setData(NotificationStatusKey, notifications);
+                    }
+                }
+
+                // Only return logged user notifications
+                if (listOfNotifications.Any())
+                {
+                    listOfNotifications = listOfNotifications.Where(w => w.CustomerId == account.CustomerId).ToList();
+                }
+            }
+
+            // Remove duplicates
+            return listOfNotifications.Distinct(new NotificationStatusModelComparer()).ToList();
+        }
+        // Async Get
+        public static async Task<string> GetUnReadNotificationsCount()
+        {
+            AccountToken account = GetAccountAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+            var notifications = await GetNotifications().ConfigureAwait(false);
+
+            if (!notifications.Any())
+                return string.Empty;
+            else
+            {
+                notifications = notifications.Where(w => w.CustomerId == account.CustomerId).ToList();
+            }
+
+            var unreadNotifications = notifications.Count(c => c.IsNotRead);
+
+            return unreadNotifications == 0 ? string.Empty : unreadNotifications.ToString();
+        }
+        /// <summary>
+        /// Saves the list GetNotifications returned, which is filtered to the current customer and
+        /// deduplicated. That list replaces everything under NotificationStatusKey.
+        /// </summary>
+        public static async Task SetNotificationAsRead(int id)
+        {
+            var notifications = await GetNotifications().ConfigureAwait(false);
+
+            for (int i = 0; i < notifications.Count; i++)
+            {
+                if (notifications[i].Id == id)
+                {
+                    notifications[i].IsRead = true;
+                }
+            }
+            var listOfNotifications = JsonConvert.SerializeObject(notifications);
+
+            await setData(NotificationStatusKey, listOfNotifications).ConfigureAwait(false);
+        }
+        /// <summary>
+        /// Only sets IsDelete, so the entry stays in storage. The saved list is the same filtered
+        /// list as in SetNotificationAsRead.
+        /// </summary>
+        public static async Task RemoveNotification(int id)
+        {
+            var notifications = await GetNotifications().ConfigureAwait(false);
+
+            for (int i = 0; i < notifications.Count; i++)
+            {
+                if (notifications[i].Id == id)
+                {
+                    notifications[i].IsDelete = true;
+                }
+            }
+            var listOfNotifications = JsonConvert.SerializeObject(notifications);
+
+            await setData(NotificationStatusKey, listOfNotifications).ConfigureAwait(false);
+        }
+    }
+}

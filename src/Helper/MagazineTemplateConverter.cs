@@ -1,0 +1,12 @@
+namespace DALDELIO.Helper
+{
+    /// <summary>
+    /// Empty class with no members yet.
+    /// </summary>
+    public class MagazineTemplateConverter
+    {
+        public MagazineTemplateConverter()
+        {
+        }
+    }
+}

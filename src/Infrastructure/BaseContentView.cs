@@ -1,0 +1,17 @@
+using DALDELIO.Controls;
+using DALDELIO.ViewModel.Infrastructure;
+using Xamarin.Forms;
+
+namespace DALDELIO.Infrastructure
+{
+    /// <summary>
+    /// Shares the page gradient so embedded views match the page background.
+    /// </summary>
+    public class BaseContentView : ContentView
+    {
+        public BaseContentView()
+        {
+            Background = LinearGradientBrushTools.GetBaseLinearGradientBrush();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace DALDELIO.Infrastructure
+{
+    /// <summary>
+    /// Shared tabbed page base.
+    /// </summary>
+    public class BaseTabbedPage : TabbedPage
+    {
+        public BaseTabbedPage()
+        {
+        }
+    }
+}
