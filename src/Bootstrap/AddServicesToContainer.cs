@@ -1,5 +1,6 @@
 using System;
 using Autofac;
+using Autofac.Extensions.DependencyInjection;
 using DALDELIO.Infrastructure;
 using DALDELIO.Infrastructure.Interfaces;
 using DALDELIO.Services;
@@ -59,7 +60,7 @@ namespace DALDELIO.Bootstrap
         {
             services.AddHttpClient<TClient, TImplementation>(client =>
             {
-                client.BaseAddress = new Uri("https://shopapp.example/");
+                client.BaseAddress = new Uri(Environment.GetEnvironmentVariable("SHOP_API_URL") ?? "https://shopapp.example/");
             })
                .AddHttpMessageHandler<NopHttpHandler>();
         }

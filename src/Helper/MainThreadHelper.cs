@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Xamarin.CommunityToolkit.UI.Views.Options;
 using Xamarin.Forms;
 using Xamarin.Essentials;
 

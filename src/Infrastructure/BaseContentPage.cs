@@ -1,5 +1,4 @@
 using DALDELIO.Controls;
-using DALDELIO.ViewModel.Infrastructure;
 using Microsoft.AppCenter.Analytics;
 using System.Collections.Generic;
 using Xamarin.Forms;

@@ -1,5 +1,4 @@
 using DALDELIO.Controls;
-using DALDELIO.ViewModel.Infrastructure;
 using Xamarin.Forms;
 
 namespace DALDELIO.Infrastructure

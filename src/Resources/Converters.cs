@@ -6,11 +6,11 @@ namespace DALDELIO.Resources
     /// Empty dictionary class so converters can be merged as resources from XAML; entries are added
     /// there, not here.
     /// </summary>
-    public class Converters : ResourceDictionary
+    public partial class Converters : ResourceDictionary
     {
         public Converters()
         {
-
+            InitializeComponent();
         }
     }
 }

@@ -6,11 +6,11 @@ namespace DALDELIO.Resources
     /// Empty dictionary class so styles can be merged as resources from XAML; entries are added
     /// there, not here.
     /// </summary>
-    public class Styles : ResourceDictionary
+    public partial class Styles : ResourceDictionary
     {
         public Styles()
         {
-
+            InitializeComponent();
         }
     }
 }

@@ -6,7 +6,6 @@ using DALDELIO.Infrastructure;
 using DALDELIO.Model.Catalog;
 using DALDELIO.Model.Notifications;
 using DALDELIO.Services.Interfaces;
-using static DALDELIO.Services.Helpers.StringConstants;
 
 namespace DALDELIO.Services
 {

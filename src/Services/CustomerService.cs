@@ -1,6 +1,5 @@
 using DALDELIO.Infrastructure;
 using DALDELIO.Model.Customer;
-using DALDELIO.Model.Order;
 using DALDELIO.Services.Interfaces;
 using System;
 using System.Collections.Generic;
@@ -68,7 +67,7 @@ namespace DALDELIO.Services
         {
             // Both ids travel in the query string. No body is posted.
             await PostAsync<object>(
-                $"/api/customers/deleteaddressbycustomer?addressId={id}&customerId={customerId}")
+                $"/api/customers/deleteaddressbycustomer?addressId={id}&customerId={customerId}", null)
                 .ConfigureAwait(false);
         }
 

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using DALDELIO.Infrastructure;
 using DALDELIO.Model.Catalog;
 using DALDELIO.Model.Magazine;
-using DALDELIO.Services.Helpers;
 using DALDELIO.Services.Interfaces;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -30,7 +30,7 @@ namespace DALDELIO.Services
             var result = await PostAsync<ShoppingCartOutputDto, ShoppingCartDto>("/api/shoppingcart/cart", shoppingCart, false).
                 ConfigureAwait(false);
 
-            result.SetWishList();
+            PreferencesExtension.SetWishList(result);
             return result;
         }
 

@@ -21,7 +21,6 @@ using DALDELIO.Area.WhishList.ViewModel;
 using DALDELIO.Helper;
 using DALDELIO.Infrastructure;
 using DALDELIO.Infrastructure.Interfaces;
-using DALDELIO.Infrastructure.Popups;
 using DALDELIO.Model.Token;
 using DALDELIO.Services.Generic.Interfaces;
 using DALDELIO.Services.Interfaces;

@@ -1,13 +1,10 @@
 using Autofac;
-using DALDELIO.Application;
 using DALDELIO.Controls;
 using DALDELIO.Infrastructure;
 using DALDELIO.Localize;
 using Syncfusion.XForms.Border;
 using Syncfusion.XForms.Buttons;
 using Syncfusion.XForms.TextInputLayout;
-using Syncfusion.SfComboBox.XForms;
-using Syncfusion.XForms.MaskedEdit;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DALDELIO.Area.Authentication.View
 {
-    [XamlFilePath("Area/Authentication/View/LoginViem.xaml")]
     public partial class LoginViem : BaseContentPage
     {
         /// <summary>

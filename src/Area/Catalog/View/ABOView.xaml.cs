@@ -3,7 +3,6 @@ using DALDELIO.Infrastructure;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using DALDELIO.ViewModel;
 using DALDELIO.Model;
 
 namespace DALDELIO.Area.Catalog.View

@@ -6,12 +6,13 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Syncfusion.ListView.XForms;
 using Syncfusion.XForms.Border;
-using DALDELIO.Model.Page;
 
 namespace DALDELIO.Area.Catalog.View
 {
     public partial class CatalogView : BaseContentPage
     {
+        private CatalogView catalogView;
+
         /// <summary>
         /// Builds the catalog page in code: a 50-unit header, a 45-unit search strip, then a
         /// content grid that takes the remaining height.
@@ -123,13 +124,13 @@ namespace DALDELIO.Area.Catalog.View
             };
             Grid.SetRow(categoriesList, 0);
             Grid.SetColumn(categoriesList, 0);
-            categoriesList.SetValue(Layout.PaddingProperty, new Thickness(0));
+            categoriesList.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0));
             categoriesList.SetBinding(SfListView.SelectionChangedCommandProperty, new Binding("CategoriesSelectionChangedCommand"));
             categoriesList.SelectionChanged += Categpries_SelectionChanged;
             categoriesList.SetBinding(SfListView.SelectedItemProperty, new Binding("SelectedCategories", BindingMode.TwoWay));
             categoriesList.SetBinding(SfListView.ItemsSourceProperty, new Binding("ListCategories", BindingMode.TwoWay));
             categoriesList.Background = new BasicLinearGradientBrush();
-            categoriesList.ItemTemplate = new DataTemplate(CreateCategoryItem);
+            categoriesList.ItemTemplate = new DataTemplate(new CategoryTemplate { parentValues = new object[] { catalogView } }.LoadDataTemplate);
             contentGrid.Children.Add(categoriesList);
 
             var subCategoriesList = new SfListView
@@ -147,12 +148,12 @@ namespace DALDELIO.Area.Catalog.View
             };
             Grid.SetRow(subCategoriesList, 1);
             Grid.SetColumn(subCategoriesList, 0);
-            subCategoriesList.SetValue(Layout.PaddingProperty, new Thickness(0));
+            subCategoriesList.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0));
             subCategoriesList.SelectionChanged += SubCategories_SelectionChanged;
             subCategoriesList.SetBinding(SfListView.SelectionChangedCommandProperty, new Binding("SubCategoriesSelectionChangedCommand"));
             subCategoriesList.SetBinding(SfListView.SelectedItemProperty, new Binding("SelectedSubCategories", BindingMode.TwoWay));
             subCategoriesList.SetBinding(SfListView.ItemsSourceProperty, new Binding("ListSubCategories", BindingMode.TwoWay));
-            subCategoriesList.ItemTemplate = new DataTemplate(CreateSubCategoryItem);
+            subCategoriesList.ItemTemplate = LoadDataTemplate();
             contentGrid.Children.Add(subCategoriesList);
 
             var productsBorder = new SfBorder
@@ -179,11 +180,11 @@ namespace DALDELIO.Area.Catalog.View
                 AutoFitMode = AutoFitMode.Height,
                 SelectionBackgroundColor = Color.Transparent
             };
-            productsList.SetValue(Layout.PaddingProperty, new Thickness(0));
+            productsList.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0));
             productsList.SetBinding(SfListView.ItemsSourceProperty, new Binding("Items", BindingMode.TwoWay));
             productsList.SetBinding(SfListView.LoadMoreCommandProperty, new Binding("LoadMoreCommand"));
             productsList.LoadMoreOption = LoadMoreOption.None;
-            productsList.ItemTemplate = new DataTemplate(CreateProductItem);
+            productsList.ItemTemplate = CreateItemCardTemplate();
 
             productsBorder.Content = productsList;
             contentGrid.Children.Add(productsBorder);

@@ -2,16 +2,16 @@ using System.Collections.Generic;
 using DALDELIO.Infrastructure;
 using DALDELIO.Localize;
 using Xamarin.Forms;
-using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Xaml;
 
 namespace DALDELIO.Area.Catalog.View
 {
-    [XamlFilePath("Area/Catalog/View/CatalogView.xaml")]
     public partial class CatalogView : BaseContentPage
     {
         private sealed partial class CategoryTemplate
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var grid = new Grid();

@@ -1,4 +1,3 @@
-using DALDELIO.Area.Catalog.Model;
 using DALDELIO.Area.Catalog.ViewModel;
 using DALDELIO.Infrastructure;
 using System;

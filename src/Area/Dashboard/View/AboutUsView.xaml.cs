@@ -1,4 +1,3 @@
-using DALDELIO.Framework.ViewModel;
 using System;
 using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms.Xaml;

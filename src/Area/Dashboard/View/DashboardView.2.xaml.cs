@@ -12,10 +12,9 @@ namespace DALDELIO.Area.Dashboard.View
 {
     public partial class DashboardView : BaseContentPage
     {
-        public DashboardView()
-        {
-            InitializeComponent();
-        }
+        private DashboardView page;
+        private SfListView listView;
+        private Frame oneSnapOfferTemplateFrame;
 
         private static object GetResource(string key)
         {
@@ -55,7 +54,7 @@ namespace DALDELIO.Area.Dashboard.View
             page = this;
             NavigationPage.SetHasNavigationBar(this, false);
 
-            var snapOfferTemplate = new DataTemplate(LoadSnapOfferTemplate);
+            var snapOfferTemplate = new DataTemplate(CreateSnapOfferTemplate);
             Resources.Add("snapOfferTemplate", snapOfferTemplate);
 
             var imageConverter = (IValueConverter)GetResource("uriImageToImageSource");
@@ -84,7 +83,7 @@ namespace DALDELIO.Area.Dashboard.View
                 BorderColor = Color.Transparent,
                 CornerRadius = new Thickness(30d, 30d, 0d, 0d)
             };
-            border.SetValue(Layout.PaddingProperty, new Thickness(0d));
+            border.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0d));
             Grid.SetRow(border, 1);
             Grid.SetColumn(border, 0);
 
@@ -180,7 +179,7 @@ namespace DALDELIO.Area.Dashboard.View
             listView.SetBinding(SfListView.ItemsSourceProperty, new Binding("SnapOffers", BindingMode.TwoWay));
             listView.SetBinding(VisualElement.IsVisibleProperty, new Binding("ShowSnapOffers"));
             listView.ItemTemplate = snapOfferTemplate;
-            listView.SetValue(Layout.PaddingProperty, new Thickness(0d));
+            listView.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0d));
             contentGrid.Children.Add(listView);
 
             // Empty offers image

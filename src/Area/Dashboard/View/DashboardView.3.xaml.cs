@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DALDELIO.Area.Dashboard.View
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DashboardView : BaseContentPage
     {
         /// <summary>
@@ -77,10 +76,10 @@ namespace DALDELIO.Area.Dashboard.View
 
             var tapGesture = new TapGestureRecognizer();
             // The command lives on the page's view model, not on the offer item, so the binding
-            // reaches it through the element named "page" while the parameter below still binds to
+            // reaches it through the page field while the parameter below still binds to
             // the item.
             tapGesture.SetBinding(TapGestureRecognizer.CommandProperty,
-                new Binding("BindingContext.GotoSnapOffersCommand", source: this.FindByName<object>("page")));
+                new Binding("BindingContext.GotoSnapOffersCommand", source: page));
             // The offer's Id is what the page command receives when the button is tapped.
             tapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("Id"));
             buttonFrame.GestureRecognizers.Add(tapGesture);

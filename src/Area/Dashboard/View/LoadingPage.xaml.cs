@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using DALDELIO.Infrastructure;
-using DALDELIO.Resource;
 
 namespace DALDELIO.Area.Dashboard.View
 {

@@ -51,7 +51,7 @@ namespace DALDELIO.Area.Dashboard.View
                 MyAccountPageView.BindingContext = MyAccountPageViewModel;
                 // Blocks the constructor until the view model has loaded, so the tab is built with
                 // its data and the UI thread waits for it.
-                MyAccountPageViewModel.InitializeAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+                MyAccountPageViewModel.InitializeAsync(null).ConfigureAwait(false).GetAwaiter().GetResult();
                 ShellContent TabMyAccountLogged = new ShellContent { Content = MyAccountPageView };
                 myAccountTab.Items.Add(TabMyAccountLogged);
             }
@@ -100,7 +100,7 @@ namespace DALDELIO.Area.Dashboard.View
                     var MyAccountPageView = new MyAccountView();
                     var MyAccountPageViewModel = App.Container.Resolve<MyAccountViewModel>();
                     MyAccountPageView.BindingContext = MyAccountPageViewModel;
-                    MyAccountPageViewModel.InitializeAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+                    MyAccountPageViewModel.InitializeAsync(null).ConfigureAwait(false).GetAwaiter().GetResult();
                     // The items are cleared only after the new view model has initialised, so the
                     // tab is empty for as short a time as possible.
                     myAccountTab.Items.Clear();

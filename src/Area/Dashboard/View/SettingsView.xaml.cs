@@ -1,7 +1,5 @@
 using DALDELIO.Infrastructure;
-using DALDELIO.Infrastructure.Navigation;
 using DALDELIO.Localize;
-using DALDELIO.Services.Talridor;
 using DALDELIO.Services.Interfaces;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,5 +1,4 @@
 using FFImageLoading;
-using FFImageLoading.Cache;
 using DALDELIO.Area.Catalog.ViewModel;
 using DALDELIO.Area.Magazine.ViewModel;
 using DALDELIO.Area.Notifications.ViewModel;

@@ -1,12 +1,9 @@
 using DALDELIO.Area.Authentication.ViewModel;
 using DALDELIO.Area.Catalog.ViewModel;
-using DALDELIO.Area.ShoppingCart.ViewModel;
-using DALDELIO.Area.Wallet.ViewModel;
 using DALDELIO.Area.WhishList.ViewModel;
 using DALDELIO.Extensions;
 using DALDELIO.Infrastructure;
 using DALDELIO.Infrastructure.Interfaces;
-using DALDELIO.Interfaces;
 using DALDELIO.Localize;
 using DALDELIO.Model;
 using DALDELIO.Model.Catalog;

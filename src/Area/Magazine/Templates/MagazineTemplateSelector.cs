@@ -2,8 +2,6 @@ using DALDELIO.Controls;
 using DALDELIO.Model.Magazine;
 using Xamarin.Forms;
 using Xamarin.Essentials;
-using DALDELIO.Model.Checkout;
-using DALDELIO.ViewModels.Home;
 
 namespace DALDELIO.Area.Magazine.Templates
 {

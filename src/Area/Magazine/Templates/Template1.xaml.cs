@@ -1,9 +1,7 @@
 using DALDELIO.Area.Magazine.Templates.TemplateComponents;
 using DALDELIO.Controls;
-using DALDELIO.Model.Home;
 using DALDELIO.Model.Magazine;
 using DALDELIO.Resources;
-using DALDELIO.ViewModels.Home;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;

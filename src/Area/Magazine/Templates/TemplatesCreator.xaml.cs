@@ -5,7 +5,6 @@ using DALDELIO.Model.Catalog;
 using DALDELIO.Model.Magazine;
 using DALDELIO.Model.ShoppingCart;
 using System.Linq;
-using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,6 +1,5 @@
 using Autofac;
 using DALDELIO.Area.Magazine.ViewModel;
-using DALDELIO.Constant;
 using DALDELIO.Infrastructure;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,7 +1,6 @@
 using DALDELIO.Infrastructure;
 using DALDELIO.Infrastructure.Interfaces;
 using DALDELIO.Localize;
-using DALDELIO.Model.Base;
 using DALDELIO.Model.Magazine;
 using System;
 using System.Collections.Generic;

@@ -1,11 +1,9 @@
 using DALDELIO.Area.Catalog.View;
 using DALDELIO.Area.Catalog.ViewModel;
-using DALDELIO.Area.Login.View;
 using DALDELIO.Extensions;
 using DALDELIO.Infrastructure;
 using DALDELIO.Infrastructure.Interfaces;
 using DALDELIO.Localize;
-using DALDELIO.Model.Base;
 using DALDELIO.Model.Catalog;
 using DALDELIO.Model.Magazine;
 using DALDELIO.Model.ShoppingCart;

@@ -1,11 +1,9 @@
 using Acr.UserDialogs;
-using DALDELIO.Area.Login.View;
 using DALDELIO.Area.Magazine.View;
 using DALDELIO.Extensions;
 using DALDELIO.Helper;
 using DALDELIO.Infrastructure;
 using DALDELIO.Infrastructure.Interfaces;
-using DALDELIO.Model.Base;
 using DALDELIO.Model.Magazine;
 using DALDELIO.Model.ShoppingCart;
 using MvvmHelpers.Commands;

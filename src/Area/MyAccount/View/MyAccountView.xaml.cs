@@ -9,6 +9,7 @@ using Xamarin.Forms.Xaml;
 
 namespace DALDELIO.Area.MyAccount.View
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MyAccountView : BaseContentPage
     {
         /// <summary>

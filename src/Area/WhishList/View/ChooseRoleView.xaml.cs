@@ -16,7 +16,7 @@ namespace DALDELIO.Area.WhishList.View
         {
             // The selected role becomes the popup's result; the cast assumes ItemsSource holds
             // Customer.Roles items.
-            Dismiss((Customer.Roles)e.SelectedItem);
+            Dismiss((Model.Customer.Roles)e.SelectedItem);
         }
 
         private void TapGestureRecognizer_Tapped(object sender, EventArgs e)

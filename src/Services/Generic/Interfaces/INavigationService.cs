@@ -19,6 +19,7 @@ namespace DALDELIO.Services.Generic.Interfaces
         Task NavigateToAsync(Type viewModelType);
         Task NavigateToAsync(Type viewModelType, object parameter);
         Task NavigateBackAsync();
+        Task<object> NavigateToPopupAsync<TViewModel>(bool defaultSize = false) where TViewModel : BasePageViewModel;
         /// <summary>
         /// Returns the popup's result as object, so the caller must cast it.
         /// </summary>

@@ -7,6 +7,8 @@ namespace System.Runtime.CompilerServices
     AllowMultiple = false, Inherited = false)]
     internal sealed partial class NullableAttribute : Attribute
     {
+        public readonly byte[] NullableFlags;
+
         /// <summary>
         /// Stores the per-type flag array exactly as given, one entry per type in the annotated
         /// signature.

@@ -6,6 +6,8 @@ namespace System.Runtime.CompilerServices
         AttributeTargets.Struct, AllowMultiple = false, Inherited = false)]
     internal sealed partial class NullableContextAttribute : Attribute
     {
+        public readonly byte Flag;
+
         /// <summary>
         /// Sets the default nullability flag for members declared inside the annotated type or
         /// method.
