@@ -116,8 +116,8 @@ namespace Phone
             {
                 var old = lastPage;
                 lastPage = page;
-                if (old != null) Loop.Enqueue(old.SendDisappearing);
-                Loop.Enqueue(page.SendAppearing);
+                if (old != null) Loop.Enqueue(() => { if (Page != old) old.SendDisappearing(); });
+                Loop.Enqueue(() => { if (Page == page) page.SendAppearing(); });
             }
         }
 
@@ -150,11 +150,35 @@ namespace Phone
         {
             if (root == null) yield break;
             yield return root;
-            var children = root is Shell || root is ShellItem || root is ShellSection ? Enumerable.Empty<Element>() : root.LogicalChildren;
+            var children = root switch
+            {
+                Shell or ShellItem or ShellSection => Enumerable.Empty<Element>(),
+                ListView list => Enumerable.Range(0, list.TemplatedItems.Count).Select(i => (Element)list.TemplatedItems[i]),
+                CollectionView items => Realised(items),
+                _ => root.LogicalChildren
+            };
             foreach (var child in children.ToList())
             {
                 if (child is VisualElement visual && !visual.IsVisible) continue;
                 foreach (var element in Tree(child)) yield return element;
+            }
+        }
+
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<CollectionView, Dictionary<object, View>> realised = new();
+
+        /// <summary>A list without a renderer makes no views for its items: they are made here, once an item, as a renderer does.</summary>
+        static IEnumerable<Element> Realised(CollectionView items)
+        {
+            var views = realised.GetOrCreateValue(items);
+            foreach (var item in (items.ItemsSource ?? Array.Empty<object>()).Cast<object>().ToList())
+            {
+                if (!views.TryGetValue(item, out var view))
+                {
+                    views[item] = view = (View)items.ItemTemplate.CreateContent();
+                    view.BindingContext = item;
+                    view.Parent = items;
+                }
+                yield return view;
             }
         }
 
@@ -194,39 +218,60 @@ namespace Phone
         /// <summary>Types into the field whose placeholder or hint is the given text.</summary>
         public static void Type(string field, string text) => Touch(() =>
         {
-            var input = Tree(Screen).OfType<InputView>().FirstOrDefault(v => (v as Entry)?.Placeholder == field || (v as Editor)?.Placeholder == field
-                || v.Parent?.Parent is Syncfusion.XForms.TextInputLayout.SfTextInputLayout layout && layout.Hint == field)
+            var input = Tree(Screen).FirstOrDefault(v => (v is InputView || v is Syncfusion.XForms.RichTextEditor.SfRichTextEditor)
+                && ((v.GetType().GetProperty("Placeholder") ?? v.GetType().GetProperty("PlaceHolder"))?.GetValue(v) as string == field
+                    || v.Parent?.Parent is Syncfusion.XForms.TextInputLayout.SfTextInputLayout layout && layout.Hint == field))
                 ?? throw new InvalidOperationException($"No field '{field}' on {Screen.GetType().Name}");
-            input.Text = text;
+            input.GetType().GetProperty("Text").SetValue(input, text);
         });
 
         /// <summary>Taps what shows the text: a button, or the nearest view around it that takes taps.</summary>
-        public static void Tap(string text) => Touch(() =>
+        public static void Tap(string text, string item = null) => Touch(() =>
         {
-            var element = Tree(Screen).FirstOrDefault(e => TextOf(e) == text && !(e is InputView))
+            var element = Tree(Scope(item)).FirstOrDefault(e => TextOf(e)?.Trim() == text && !(e is InputView))
                 ?? throw new InvalidOperationException($"Nothing shows '{text}' on {Screen.GetType().Name}");
             TapElement(element);
         });
 
-        /// <summary>Runs the command of the view model that a control on screen is bound to, as a tap on that control does.</summary>
-        public static void Run(string command) => Touch(() =>
+        /// <summary>Runs the command of the view model that a control on screen is bound to, as a
+        /// tap on that control does; in the item of a list that shows the given text, if one is given.</summary>
+        public static void Run(string command, string item = null) => Touch(() =>
         {
             var screen = Screen;
             var target = screen.BindingContext?.GetType().GetProperty(command)?.GetValue(screen.BindingContext) as ICommand
                 ?? throw new InvalidOperationException($"{screen.BindingContext?.GetType().Name} has no command {command}");
-            foreach (var element in Tree(screen))
-            {
-                if (Commands(element).FirstOrDefault(c => c.Command == target) is var found && found.Command != null)
-                {
-                    found.Run();
-                    return;
-                }
-            }
+            var elements = Tree(Scope(item)).ToList();
+            // The control that the user touches comes first; a view's own command property after.
+            foreach (var direct in new[] { true, false })
+                foreach (var element in elements)
+                    if (Commands(element, direct).FirstOrDefault(c => c.Command == target) is var found && found.Command != null)
+                    {
+                        found.Run();
+                        return;
+                    }
             throw new InvalidOperationException($"No control on {screen.GetType().Name} runs {command}");
         });
 
-        static IEnumerable<(ICommand Command, Action Run)> Commands(Element element)
+        /// <summary>The screen, or the view of the list item that shows the text.</summary>
+        static Element Scope(string item)
         {
+            if (item == null) return Screen;
+            var shown = Tree(Screen).FirstOrDefault(e => TextOf(e)?.Trim() == item)
+                ?? throw new InvalidOperationException($"No item shows '{item}' on {Screen.GetType().Name}");
+            for (var e = shown; e != null; e = e.Parent)
+                if (ItemOf(e).List != null) return e;
+            throw new InvalidOperationException($"'{item}' is not an item of a list");
+        }
+
+        static IEnumerable<(ICommand Command, Action Run)> Commands(Element element, bool direct)
+        {
+            if (!direct)
+            {
+                foreach (var property in element.GetType().GetProperties().Where(p => typeof(ICommand).IsAssignableFrom(p.PropertyType) && p.Name != "Command"))
+                    if (property.GetValue(element) is ICommand command && property.DeclaringType.Assembly.GetName().Name == "DALDELIO")
+                        yield return (command, () => { if (command.CanExecute(null)) command.Execute(null); });
+                yield break;
+            }
             if (element is View view)
                 foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>())
                     yield return (tap.Command, () => tap.SendTapped(view));
@@ -234,9 +279,6 @@ namespace Phone
                 yield return (button.Command, button.SendClicked);
             if (element is Syncfusion.XForms.Buttons.SfButton sfButton)
                 yield return (sfButton.Command, sfButton.SendClicked);
-            foreach (var property in element.GetType().GetProperties().Where(p => typeof(ICommand).IsAssignableFrom(p.PropertyType) && p.Name != "Command"))
-                if (property.GetValue(element) is ICommand command && property.DeclaringType.Assembly.GetName().Name == "DALDELIO")
-                    yield return (command, () => { if (command.CanExecute(null)) command.Execute(null); });
         }
 
         static void TapElement(Element element)
@@ -246,6 +288,7 @@ namespace Phone
                 switch (e)
                 {
                     case Button button: button.SendClicked(); return;
+                    case Layout<View> row when row.Children.OfType<CheckBox>().FirstOrDefault() is CheckBox box: box.IsChecked = !box.IsChecked; return;
                     case Syncfusion.XForms.Buttons.SfChip chip: chip.Tap(); return;
                     case Syncfusion.XForms.Buttons.SfButton sfButton: sfButton.SendClicked(); return;
                     case View view when view.GestureRecognizers.OfType<TapGestureRecognizer>().Any():
@@ -266,7 +309,7 @@ namespace Phone
                 var index = picker.Items.IndexOf(text);
                 if (index >= 0) { picker.SelectedIndex = index; return; }
             }
-            var element = Tree(screen).FirstOrDefault(e => TextOf(e) == text)
+            var element = Tree(screen).FirstOrDefault(e => TextOf(e)?.Trim() == text)
                 ?? throw new InvalidOperationException($"No item shows '{text}' on {screen.GetType().Name}");
             for (var e = element; e != null; e = e.Parent)
                 if (ItemOf(e) is var (list, item) && list != null) { ChooseItem(list, item); return; }
@@ -281,8 +324,10 @@ namespace Phone
                 return (owner, element.BindingContext);
             if (element.Parent is Layout<View> chips && chips.Parent is Syncfusion.XForms.Buttons.SfChipGroup group)
                 return (group, element.BindingContext);
-            if (element.Parent is ListView listView)
+            if (element.Parent is ViewCell cell && cell.Parent is ListView listView)
                 return (listView, element.BindingContext);
+            if (element.Parent is CollectionView collection)
+                return (collection, element.BindingContext);
             return (null, null);
         }
 
@@ -294,6 +339,7 @@ namespace Phone
                 case Syncfusion.XForms.Buttons.SfChipGroup group: group.SelectedItem = item; break;
                 case Syncfusion.SfRotator.XForms.SfRotator rotator: rotator.SelectedIndex = ((IList)rotator.ItemsSource).IndexOf(item); break;
                 case ListView listView: listView.SelectedItem = item; break;
+                case CollectionView collection: collection.SelectedItem = item; break;
             }
         }
 
@@ -301,11 +347,20 @@ namespace Phone
         public static void Tab(string title) => Loop.Invoke(() =>
         {
             var shell = (Shell)Application.Current.MainPage;
-            shell.CurrentItem.CurrentItem = shell.CurrentItem.Items.First(s => s.Title == title || s.Route == title);
+            shell.CurrentItem.CurrentItem = shell.CurrentItem.Items.First(s => s.Title == title || s.Items.Any(c => c.Route == title));
+        });
+
+        /// <summary>Taps a popup's close button: the view that takes taps with no command.</summary>
+        public static void Close() => Touch(() =>
+        {
+            var popup = Screen as Popup ?? throw new InvalidOperationException("No popup on screen");
+            var close = Tree(popup).OfType<View>().LastOrDefault(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any(t => t.Command == null))
+                ?? throw new InvalidOperationException($"{popup.GetType().Name} has no close button");
+            foreach (var tap in close.GestureRecognizers.OfType<TapGestureRecognizer>().ToList()) tap.SendTapped(close);
         });
 
         /// <summary>The device's back button.</summary>
-        public static void Back() => Loop.Invoke(() => Page.SendBackButtonPressed());
+        public static void Back() => Loop.Invoke(() => Application.Current.MainPage.SendBackButtonPressed());
     }
 
     /// <summary>What the platform project supplies for ILatest: it opens the app's store page.</summary>

@@ -3,11 +3,12 @@
 // a line, until the input ends:
 //   screen            the texts on screen
 //   type FIELD=TEXT   types into the field whose placeholder or hint is FIELD
-//   tap TEXT          taps what shows TEXT
-//   run COMMAND       taps the control bound to the page's COMMAND
+//   tap TEXT          taps what shows TEXT (TEXT in ITEM: in the list item that shows ITEM)
+//   run COMMAND       taps the control bound to the page's COMMAND (COMMAND in ITEM: likewise)
 //   choose TEXT       chooses the item of a list, chip group or picker that shows TEXT
 //   tab TITLE         switches the main view's tab
 //   back              the device's back button
+//   close             taps the close button of the popup on screen
 //   token / notify    the push service issues a new token / the user opens a notification
 //   tree              the views on screen
 using Phone;
@@ -26,11 +27,12 @@ while ((line = Console.ReadLine()) != null)
             case "": continue;
             case "screen": Console.WriteLine(string.Join(Environment.NewLine, Handset.Texts().Select(t => "  " + t))); continue;
             case "type": Handset.Type(rest[..rest.IndexOf('=')], rest[(rest.IndexOf('=') + 1)..]); break;
-            case "tap": Handset.Tap(rest); break;
-            case "run": Handset.Run(rest); break;
+            case "tap": Handset.Tap(Before(rest), After(rest)); break;
+            case "run": Handset.Run(Before(rest), After(rest)); break;
             case "choose": Handset.Choose(rest); break;
             case "tab": Handset.Tab(rest); break;
             case "back": Handset.Back(); break;
+            case "close": Handset.Close(); break;
             case "tree": Console.WriteLine(string.Join(Environment.NewLine, Handset.Loop.Invoke(() => Handset.Tree(Handset.Screen).Select(e => "  " + e.GetType().Name + " " + Handset.TextOf(e)).ToList()))); continue;
             case "token": ((Plugin.FirebasePushNotification.FirebasePushNotificationManager)Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current).IssueToken(); break;
             case "notify": ((Plugin.FirebasePushNotification.FirebasePushNotificationManager)Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current).OpenNotification(new Dictionary<string, object>()); break;
@@ -43,3 +45,6 @@ while ((line = Console.ReadLine()) != null)
     }
     Handset.Settle();
 }
+
+static string Before(string words) => words.Contains(" in ") ? words[..words.IndexOf(" in ")] : words;
+static string After(string words) => words.Contains(" in ") ? words[(words.IndexOf(" in ") + 4)..] : null;

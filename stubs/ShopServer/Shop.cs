@@ -287,7 +287,7 @@ namespace ShopServer
                     ["price"] = Copy(product["price"]),
                     ["price_value"] = Copy(product["price_value"]),
                     ["old_price"] = Copy(product["old_price"]),
-                    ["old_price_value"] = Copy(product["old_price_value"]),
+                    ["old_price_value"] = Num(product, "old_price_value") ?? 0,
                     ["image_url"] = Copy(product["image_url"]),
                     ["thumb_image_url"] = Copy(product["thumb_image_url"]),
                     ["pw"] = Copy(product["pw"]),

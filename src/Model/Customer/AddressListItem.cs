@@ -23,11 +23,11 @@ namespace DALDELIO.Model.Customer
         {
             get
             {
-                // Area is appended twice when present: "Main St" with Area "North" gives "Main
-                // St,North,North".
+                // The area, then the postal code, each when present: "Main St" with Area "North"
+                // and postal code "123" gives "Main St,North,123".
                 return this.AddressDto.Address + (string.IsNullOrEmpty(this.AddressDto.Area) ? "" : "," +
-                       this.AddressDto.Area) + (string.IsNullOrEmpty(this.AddressDto.Area) ? "" : "," +
-                       this.AddressDto.Area);
+                       this.AddressDto.Area) + (string.IsNullOrEmpty(this.AddressDto.PostalCode) ? "" : "," +
+                       this.AddressDto.PostalCode);
 
             }
         }

@@ -159,6 +159,7 @@ namespace DALDELIO.Area.Catalog.ViewModel
 
             var cat = ((CatalogCategoryItem)SelectedCategories).CategoryModel;
             ListSubCategories.Clear();
+            SelectedSubCategories = null;
             // Items are removed one at a time from the end, so the collection instance bound to
             // the view stays the same.
             for (int i = Items.Count - 1; i >= 0; i--)
@@ -173,9 +174,8 @@ namespace DALDELIO.Area.Catalog.ViewModel
                 {
                     var cci = new CatalogCategoryItem(item);
                     cci.IsSubcategory = true;
-                    // SelectedSubCategories is not cleared when the category changes, so a
-                    // subcategory from the previous category stays selected and no new one is
-                    // marked.
+                    // SelectedSubCategories is cleared when the category changes, so the first
+                    // subcategory of the new category is selected.
                     if (SelectedSubCategories == null)
                     {
                         cci.IsSelected = true;

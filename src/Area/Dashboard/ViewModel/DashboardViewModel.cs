@@ -185,7 +185,7 @@ namespace DALDELIO.Area.Dashboard.ViewModel
             System.Console.WriteLine("Token: " + token);
             System.Console.WriteLine("---------------------------------");
 
-            
+            await CheckForNotification().ConfigureAwait(false);
             await base.OnPageAppearing();
         }
         private async Task SetSnapOffers()
@@ -305,7 +305,9 @@ namespace DALDELIO.Area.Dashboard.ViewModel
             if (FromNotification)
             {
                 PreferencesExtension.SetNotificationOpened(false);
-                await NavigationService.NavigateToAsync<NotificationsViewModel>().ConfigureAwait(false);
+                // The notifications list is a tab of the main view, not a route. The switch is
+                // posted, as the dashboard may appear while the shell is still being shown.
+                Device.BeginInvokeOnMainThread(async () => await Shell.Current.GoToAsync("//Notifications"));
             }
         }
 

@@ -44,8 +44,8 @@ namespace DALDELIO.Area.Dashboard.ViewModel
         }
         public async Task<string> GetNotificationsCount()
         {
-            // Always "0"; no request is made.
-            return "0";
+            // The stored unread count; no request is made.
+            return UnreadNotificationsCount;
         }
     }
 }

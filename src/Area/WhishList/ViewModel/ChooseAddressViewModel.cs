@@ -46,9 +46,9 @@ namespace DALDELIO.Area.WhishList.ViewModel
 
                 if (addresses != null && addresses.Any())
                 {
-                    // The first address in the list is flagged IsLastOne, as the code compares
-                    // each id against the first one.
-                    lastAddress = addresses.First().AddressId;
+                    // The last address in the list is flagged IsLastOne, so it keeps no delete
+                    // button.
+                    lastAddress = addresses.Last().AddressId;
                 }
 
                 foreach (var address in addresses)
