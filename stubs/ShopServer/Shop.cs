@@ -17,6 +17,8 @@ namespace ShopServer
         public JsonArray Orders { get; } = new JsonArray();
         public JsonArray Customers => (JsonArray)data["customers"];
         public JsonArray Notifications => (JsonArray)data["notifications"];
+        public JsonArray Products => (JsonArray)data["products"];
+        public JsonObject AppVersions => (JsonObject)data["app_versions"];
 
         public Shop(string dataPath)
         {

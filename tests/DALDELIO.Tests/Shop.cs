@@ -70,9 +70,32 @@ namespace DALDELIO.Tests
             return (T)Handset.Screen;
         }
 
+        /// <summary>The app's text for a resource key.</summary>
+        protected static string Text(string key) => new System.Resources.ResourceManager("DALDELIO.Resources.AppResources", typeof(App).Assembly).GetString(key);
+
+        /// <summary>Whether the screen shows the text, once the app has settled.</summary>
+        protected static bool Shows(string text) => Handset.WaitUntil(() => Handset.Tree(Handset.Screen).Any(e => Handset.TextOf(e)?.Trim() == text), 5000);
+
+        /// <summary>Whether an alert or a toast said the text of the key since the mark.</summary>
+        protected static bool Said(string key, int mark = 0)
+        {
+            Handset.Settle();
+            lock (Acr.UserDialogs.UserDialogs.Shown) return Acr.UserDialogs.UserDialogs.Shown.Skip(mark).Any(s => s.EndsWith(Text(key)));
+        }
+
+        protected static int Mark() { lock (Acr.UserDialogs.UserDialogs.Shown) return Acr.UserDialogs.UserDialogs.Shown.Count; }
+
+        /// <summary>The badge of the main view's tab with the title.</summary>
+        protected static string Badge(string tab) => Handset.Loop.Invoke(() =>
+            DALDELIO.Controls.Badge.GetText(((Xamarin.Forms.Shell)Xamarin.Forms.Application.Current.MainPage).CurrentItem.Items.First(s => s.Title == tab)));
+
+        /// <summary>The cart that the server holds for the customer in store 1, by product id.</summary>
+        protected Dictionary<int, int> Cart(int customerId = 1) => Server.Carts.TryGetValue((customerId, 1), out var cart) ? cart : new Dictionary<int, int>();
+
         public void Dispose()
         {
             Handset.Settle();
+            Directory.Delete(Environment.GetEnvironmentVariable("DALDELIO_DATA"), true);
         }
     }
 }

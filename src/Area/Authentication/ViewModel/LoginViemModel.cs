@@ -41,6 +41,8 @@ namespace DALDELIO.Area.Authentication.ViewModel
 
         private async Task LogIn()
         {
+            // Preferences are read on the main thread, where the command starts.
+            var pushToken = PreferencesExtension.GetNotificationsToken();
             if (string.IsNullOrEmpty(UserName))
             {
                 UserAlert(LocalizeText.GetLocalize("Warning"), LocalizeText.GetLocalize("EmailRequired"));
@@ -62,7 +64,6 @@ namespace DALDELIO.Area.Authentication.ViewModel
             await User.SetAccountToken(accountToken).ConfigureAwait(false);
 
             // The push token issued before login is registered now that the customer is known.
-            var pushToken = PreferencesExtension.GetNotificationsToken();
             if (!string.IsNullOrEmpty(pushToken))
             {
                 await CallAsync(() => UnityOfServices.TokenService.RegisterNotificationToken(new RegisterCustomerTokenDto

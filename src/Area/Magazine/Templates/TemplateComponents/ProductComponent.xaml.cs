@@ -50,6 +50,8 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents {
                 oldPrice.HeightRequest = 25;
             }
 
+            // Showing the cart's quantity is not a change by the user, so it sends nothing.
+            Quantity.ValueChanged -= Quantity_ValueChanged;
             // ReSharper disable once PossibleNullReferenceException
             if (Product.Quantity == 0) {
                 Quantity.IsVisible        = false;
@@ -61,7 +63,7 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents {
                 Quantity.Value            = Product.Quantity;
                 moveToWishList.IsVisible = false;
             }
-            
+            Quantity.ValueChanged += Quantity_ValueChanged;
         }
 
         public static readonly BindableProperty MoveToWishListCommandProperty =
@@ -133,8 +135,8 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents {
         }
 
         /// <summary>
-        /// Every change, including the one made by code when the stepper is set to 1 after adding
-        /// or restored from the product, runs the quantity command. If the value text does not
+        /// Every change, including the one made by code when the stepper is set to 1 after adding,
+        /// runs the quantity command; the value restored from the product does not. If the value text does not
         /// parse, the quantity stays 0 and the button comes back.
         /// </summary>
         private void Quantity_ValueChanged(object sender, ValueEventArgs e) {
