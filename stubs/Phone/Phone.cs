@@ -107,6 +107,9 @@ namespace Phone
         /// disappears. A popup covers nothing: the page under it stays on screen.</summary>
         static void Refresh()
         {
+            // The pages on screen have a platform behind them, as a renderer gives them.
+            if (Application.Current?.MainPage is Page main && !main.IsPlatformEnabled) main.IsPlatformEnabled = true;
+            if (Page is Page shown && !shown.IsPlatformEnabled) shown.IsPlatformEnabled = true;
             var now = Screen;
             if (now == null || now == onScreen) return;
             onScreen = now;
@@ -342,6 +345,14 @@ namespace Phone
                 case CollectionView collection: collection.SelectedItem = item; break;
             }
         }
+
+        /// <summary>Sets the number of a number control (in the list item that shows the text, if one is given), as its spin buttons do.</summary>
+        public static void Adjust(double value, string item = null) => Touch(() =>
+        {
+            var number = Tree(Scope(item)).OfType<Syncfusion.SfNumericUpDown.XForms.SfNumericUpDown>().FirstOrDefault()
+                ?? throw new InvalidOperationException($"No number on {Screen.GetType().Name}");
+            number.Value = value;
+        });
 
         /// <summary>Switches the main view's tabs, as a tap on the tab bar does.</summary>
         public static void Tab(string title) => Loop.Invoke(() =>

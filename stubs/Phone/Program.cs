@@ -6,6 +6,7 @@
 //   tap TEXT          taps what shows TEXT (TEXT in ITEM: in the list item that shows ITEM)
 //   run COMMAND       taps the control bound to the page's COMMAND (COMMAND in ITEM: likewise)
 //   choose TEXT       chooses the item of a list, chip group or picker that shows TEXT
+//   set N             sets the number control to N (set N in ITEM: in the list item that shows ITEM)
 //   tab TITLE         switches the main view's tab
 //   back              the device's back button
 //   close             taps the close button of the popup on screen
@@ -31,6 +32,7 @@ while ((line = Console.ReadLine()) != null)
             case "run": Handset.Run(Before(rest), After(rest)); break;
             case "choose": Handset.Choose(rest); break;
             case "tab": Handset.Tab(rest); break;
+            case "set": Handset.Adjust(double.Parse(Before(rest)), After(rest)); break;
             case "back": Handset.Back(); break;
             case "close": Handset.Close(); break;
             case "tree": Console.WriteLine(string.Join(Environment.NewLine, Handset.Loop.Invoke(() => Handset.Tree(Handset.Screen).Select(e => "  " + e.GetType().Name + " " + Handset.TextOf(e)).ToList()))); continue;
