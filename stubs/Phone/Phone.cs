@@ -231,7 +231,9 @@ namespace Phone
         /// <summary>Taps what shows the text: a button, or the nearest view around it that takes taps.</summary>
         public static void Tap(string text, string item = null) => Touch(() =>
         {
+            // What shows no text, such as an icon, is known by its name in the page's markup.
             var element = Tree(Scope(item)).FirstOrDefault(e => TextOf(e)?.Trim() == text && !(e is InputView))
+                ?? Tree(Scope(item)).Select(e => e.FindByName(text) as Element).FirstOrDefault(e => e != null)
                 ?? throw new InvalidOperationException($"Nothing shows '{text}' on {Screen.GetType().Name}");
             TapElement(element);
         });

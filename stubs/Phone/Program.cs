@@ -3,7 +3,8 @@
 // a line, until the input ends:
 //   screen            the texts on screen
 //   type FIELD=TEXT   types into the field whose placeholder or hint is FIELD
-//   tap TEXT          taps what shows TEXT (TEXT in ITEM: in the list item that shows ITEM)
+//   tap TEXT          taps what shows TEXT, or the icon of that x:Name (TEXT in ITEM: in the
+//                     list item that shows ITEM)
 //   run COMMAND       taps the control bound to the page's COMMAND (COMMAND in ITEM: likewise)
 //   choose TEXT       chooses the item of a list, chip group or picker that shows TEXT
 //   set N             sets the number control to N (set N in ITEM: in the list item that shows ITEM)
