@@ -186,7 +186,7 @@ namespace DALDELIO.Extensions
                 notifications = notifications.Where(w => w.CustomerId == account.CustomerId).ToList();
             }
 
-            var unreadNotifications = notifications.Count(c => c.IsNotRead);
+            var unreadNotifications = notifications.Count(c => c.IsNotRead && !c.IsDelete);
 
             return unreadNotifications == 0 ? string.Empty : unreadNotifications.ToString();
         }

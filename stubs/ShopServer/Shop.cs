@@ -233,14 +233,16 @@ namespace ShopServer
             var since = parameters["send_date_utc"]?.GetValue<DateTime>() ?? DateTime.MinValue;
             var notSent = (Str(parameters, "NotSentIds") ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToHashSet();
             var answer = new JsonArray();
+            var now = DateTime.UtcNow;
             foreach (var notification in Items(Notifications))
             {
                 if (Int(notification, "role_id") != roleId || (Int(notification, "store_id") != storeId && Int(notification, "store_id") != 0)
                     || notSent.Contains(Int(notification, "id")))
                     continue;
-                // A notification without a sent date goes out now, to the first customer who asks.
+                // A notification without a sent date goes out now, to the first customer who asks,
+                // one second after the one before it in the data.
                 if (notification["sent_date"] == null)
-                    notification["sent_date"] = DateTime.UtcNow;
+                    notification["sent_date"] = now.AddSeconds(Notifications.IndexOf(notification));
                 if (notification["sent_date"].GetValue<DateTime>().ToUniversalTime() < since.ToUniversalTime())
                     continue;
                 var item = (JsonObject)Copy(notification);

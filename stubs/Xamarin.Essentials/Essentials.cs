@@ -3,7 +3,7 @@
 // and namespace. Preferences and SecureStorage keep their values in one JSON file in the folder
 // that the setting DALDELIO_DATA names (default: a folder under the temp directory), so a second
 // start finds what the first kept, as on a phone. The device is an Android phone; Browser and Email
-// write what they would open.
+// write what they would open, and keep it for whoever looks.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -142,8 +142,12 @@ namespace Xamarin.Essentials
 
     public static class Browser
     {
+        /// <summary>Every page opened so far.</summary>
+        public static List<string> Opened { get; } = new List<string>();
+
         public static Task OpenAsync(string uri, BrowserLaunchMode launchMode)
         {
+            lock (Opened) Opened.Add(uri);
             Console.WriteLine("[Browser] open " + uri);
             return Task.CompletedTask;
         }
@@ -158,8 +162,12 @@ namespace Xamarin.Essentials
 
     public static class Email
     {
+        /// <summary>Every message composed so far.</summary>
+        public static List<EmailMessage> Composed { get; } = new List<EmailMessage>();
+
         public static Task ComposeAsync(EmailMessage message)
         {
+            lock (Composed) Composed.Add(message);
             Console.WriteLine($"[Email] compose to {string.Join(", ", message.To)}: {message.Subject}");
             return Task.CompletedTask;
         }

@@ -114,6 +114,9 @@ namespace DALDELIO.Area.Notifications.ViewModel
                     }
                 }
             }
+
+            // New notifications are unread, so the badge follows the load too.
+            SetNotificationsCount(await SecureStorageExtension.GetUnReadNotificationsCount().ConfigureAwait(false));
         }
 
         public async Task NotificationTapped(object item)
