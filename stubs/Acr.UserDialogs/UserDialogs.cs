@@ -35,17 +35,15 @@ namespace Acr.UserDialogs
         /// <summary>Every alert and toast shown so far, as "Kind: text".</summary>
         public static List<string> Shown { get; } = new List<string>();
 
-        public static bool IsLoading { get; private set; }
-
         static void Write(string kind, string text)
         {
             lock (Shown) Shown.Add(kind + ": " + text);
             Console.WriteLine($"[{kind}] {text}");
         }
 
-        public void ShowLoading(string title = null, MaskType? maskType = null) => IsLoading = true;
+        public void ShowLoading(string title = null, MaskType? maskType = null) { }
 
-        public void HideLoading() => IsLoading = false;
+        public void HideLoading() { }
 
         public IDisposable Alert(string message, string title = null, string okText = null)
         {

@@ -27,12 +27,9 @@ namespace Syncfusion.XForms.Buttons
         public string FontFamily { get => (string)GetValue(FontFamilyProperty); set => SetValue(FontFamilyProperty, value); }
         public double BorderWidth { get => (double)GetValue(BorderWidthProperty); set => SetValue(BorderWidthProperty, value); }
 
-        public event EventHandler Clicked;
-
         /// <summary>What a tap on the button does.</summary>
         public void SendClicked()
         {
-            Clicked?.Invoke(this, EventArgs.Empty);
             if (Command != null && Command.CanExecute(CommandParameter))
                 Command.Execute(CommandParameter);
         }
@@ -102,7 +99,6 @@ namespace Syncfusion.XForms.Buttons
 
     public class SfSegmentItem
     {
-        public string Text { get; set; }
         public double FontSize { get; set; }
         public string FontFamily { get; set; }
         public Color FontColor { get; set; }

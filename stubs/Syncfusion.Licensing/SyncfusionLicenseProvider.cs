@@ -9,11 +9,8 @@ namespace Syncfusion.Licensing
     {
         static bool warned;
 
-        public static bool IsLicensed { get; private set; }
-
         public static void RegisterLicense(string licenseKey)
         {
-            IsLicensed = false;
             if (warned) return;
             warned = true;
             Console.WriteLine("[Licence] This application was built using a trial version of Syncfusion Essential Studio. Please include a valid license to permanently remove this license validation message.");

@@ -65,9 +65,6 @@ namespace Syncfusion.ListView.XForms
         public event EventHandler<ItemTappedEventArgs> ItemTapped;
         public event EventHandler<ItemSelectionChangedEventArgs> SelectionChanged;
 
-        /// <summary>The views realised for the items, in order.</summary>
-        public IList<View> ItemViews => items.Children;
-
         /// <summary>What a tap on an item does: ItemTapped and TapCommand, then the selection.</summary>
         public void TapItem(object item)
         {
@@ -81,12 +78,6 @@ namespace Syncfusion.ListView.XForms
             SelectedItem = item;
             SelectionChanged?.Invoke(this, changed);
             if (SelectionChangedCommand != null && SelectionChangedCommand.CanExecute(changed)) SelectionChangedCommand.Execute(changed);
-        }
-
-        /// <summary>What scrolling to the end does.</summary>
-        public void LoadMore()
-        {
-            if (LoadMoreCommand != null && LoadMoreCommand.CanExecute(null)) LoadMoreCommand.Execute(null);
         }
     }
 }

@@ -93,6 +93,8 @@ namespace DALDELIO.Tests
             Assert.DoesNotContain("Old news", titles);
             Assert.DoesNotContain("Partner news", titles);
             Assert.Equal("2", Badge(Text("Notifications")));
+            Launch();
+            Assert.Equal("2", Badge(Text("Notifications")));
         }
 
         [Fact]

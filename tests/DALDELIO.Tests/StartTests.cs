@@ -18,7 +18,6 @@ namespace DALDELIO.Tests
             Assert.Equal(new[] { "LoadingPage", "SelectLanguageView" }, Handset.Shown.Skip(shownBefore).Take(2));
             var picker = Handset.Loop.Invoke(() => Handset.Tree(Handset.Screen).OfType<Xamarin.Forms.Picker>().Single());
             Assert.Equal(new[] { "Greece" }, picker.Items);
-            Assert.False(Syncfusion.Licensing.SyncfusionLicenseProvider.IsLicensed);
         }
 
         [Fact]

@@ -3,9 +3,11 @@ using DALDELIO.Infrastructure;
 using DALDELIO.Model.Catalog;
 using Syncfusion.ListView.XForms;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace DALDELIO.Area.Catalog.View
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CatalogView : BaseContentPage
     {
         public CatalogView()
