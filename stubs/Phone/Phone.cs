@@ -3,7 +3,6 @@
 // user's touches are made through the methods below: typing into a field, tapping what shows a
 // text or runs a command, choosing an item of a list or picker, switching tabs.
 using System.Collections;
-using System.Reflection;
 using System.Windows.Input;
 using Autofac;
 using DALDELIO;
@@ -22,7 +21,6 @@ namespace Phone
         static Page lastPage;
 
         public static MainLoop Loop { get; } = new MainLoop();
-        public static App App { get; private set; }
 
         /// <summary>Every page and popup that came on screen, by its type's name.</summary>
         public static List<string> Shown { get; } = new List<string>();
@@ -66,8 +64,7 @@ namespace Phone
             {
                 var builder = new ContainerBuilder();
                 builder.RegisterModule<CoreModule>();
-                App = new App(builder.Build());
-                App.SendStart();
+                new App(builder.Build()).SendStart();
             });
         }
 
