@@ -29,7 +29,10 @@ namespace Phone
             get
             {
                 var current = Thread.CurrentThread;
-                return current == thread || current == helper || IsBlocked;
+                if (current == thread || current == helper) return true;
+                // A wait spins a little before it blocks: give a running main thread that moment.
+                SpinWait.SpinUntil(() => !running || IsBlocked, 50);
+                return IsBlocked;
             }
         }
 

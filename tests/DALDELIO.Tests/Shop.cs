@@ -55,6 +55,7 @@ namespace DALDELIO.Tests
             Handset.Type("Type your email", email);
             Handset.Type("Type your password", password);
             Handset.Run("LogInCommand");
+            Assert.True(Handset.WaitUntil(() => Handset.Page is not DALDELIO.Area.Authentication.View.LoginViem), "the login stays on screen");
             Handset.Settle();
         }
 
@@ -79,8 +80,7 @@ namespace DALDELIO.Tests
         /// <summary>Whether an alert or a toast said the text of the key since the mark.</summary>
         protected static bool Said(string key, int mark = 0)
         {
-            Handset.Settle();
-            lock (Acr.UserDialogs.UserDialogs.Shown) return Acr.UserDialogs.UserDialogs.Shown.Skip(mark).Any(s => s.EndsWith(Text(key)));
+            return Handset.WaitUntil(() => { lock (Acr.UserDialogs.UserDialogs.Shown) return Acr.UserDialogs.UserDialogs.Shown.Skip(mark).Any(s => s.EndsWith(Text(key))); }, 5000);
         }
 
         protected static int Mark() { lock (Acr.UserDialogs.UserDialogs.Shown) return Acr.UserDialogs.UserDialogs.Shown.Count; }
