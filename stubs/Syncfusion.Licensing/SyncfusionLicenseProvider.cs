@@ -1,6 +1,5 @@
 // Stand-in for Syncfusion.Licensing, which NuGet does not serve here. There is no licence key and
-// none is accepted: the app stays unlicensed and the warning is written once, as the real one
-// warns an unlicensed app.
+// none is accepted: the app stays unlicensed, and this is said once on standard output.
 using System;
 
 namespace Syncfusion.Licensing
@@ -13,7 +12,7 @@ namespace Syncfusion.Licensing
         {
             if (warned) return;
             warned = true;
-            Console.WriteLine("[Licence] This application was built using a trial version of Syncfusion Essential Studio. Please include a valid license to permanently remove this license validation message.");
+            Console.WriteLine("[Licence] No licence key is accepted here: the app runs unlicensed.");
         }
     }
 }
