@@ -33,6 +33,14 @@ namespace DALDELIO.Tests
             On<DashboardView>();
 
             Settle(() => Handset.Run("GotoLrWorldCommand"));
+            Settle(() => Handset.Choose(Text("LRWorld")));
+            On<MagazineView>();
+            Assert.True(Shows("1/3"));
+            Assert.True(Shows("ENJOY THE SUMMER"));
+            Settle(Handset.Back);
+            On<DashboardView>();
+
+            Settle(() => Handset.Run("GotoLrWorldCommand"));
             Settle(() => Handset.Choose("Nutrition offers"));
             On<MagazineProductsView>();
         }
