@@ -1,8 +1,8 @@
 // Stand-in for the phone's platform (what an Android head project and its renderers do): it runs
-// Xamarin.Forms without a screen. The main thread is a loop that runs what is posted to it. While
-// that thread is blocked in a wait, what is posted to it is run by a helper in its place, so the
-// app's blocking waits on the main thread do not deadlock.
-using System.Collections.Concurrent;
+// Xamarin.Forms without a screen. The main thread is a loop that runs what is posted to it, in
+// order. While that thread is blocked in a wait, what a caller waits for is run by a helper in its
+// place, so the app's blocking waits on the main thread do not deadlock; other posts wait, as on a
+// phone, until the work in hand is done.
 using System.Diagnostics;
 using System.Reflection;
 using System.Security.Cryptography;
@@ -14,7 +14,7 @@ namespace Phone
 {
     public class MainLoop : SynchronizationContext
     {
-        readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        readonly LinkedList<(Action Run, bool Awaited)> queue = new LinkedList<(Action, bool)>();
         readonly object pump = new object();
         Thread thread;
         volatile Thread helper;
@@ -38,24 +38,31 @@ namespace Phone
 
         bool IsBlocked => running && thread != null && (thread.ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0;
 
-        /// <summary>True when nothing is posted and nothing runs.</summary>
-        public bool IsIdle => Volatile.Read(ref pending) == 0 && Network.IsIdle;
+        /// <summary>True when nothing is posted, nothing waits for a thread of the pool, and
+        /// nothing is in flight.</summary>
+        public bool IsIdle => Volatile.Read(ref pending) == 0 && ThreadPool.PendingWorkItemCount == 0 && Network.IsIdle;
 
-        public override void Post(SendOrPostCallback d, object state) => Enqueue(() => d(state));
+        public override void Post(SendOrPostCallback d, object state) => Enqueue(() => d(state), true);
 
         public override void Send(SendOrPostCallback d, object state) => Invoke(() => d(state));
 
-        public void Enqueue(Action action)
+        /// <summary>Posts work to the main thread. Awaited work is what a caller waits for (an
+        /// await's continuation, an Invoke, Device.InvokeOnMainThreadAsync).</summary>
+        public void Enqueue(Action action, bool awaited = false)
         {
             Interlocked.Increment(ref pending);
-            queue.Add(action);
+            lock (queue)
+            {
+                queue.AddLast((action, awaited));
+                Monitor.Pulse(queue);
+            }
         }
 
         public void Invoke(Action action)
         {
             if (IsMainThread) { action(); return; }
             var done = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
-            Enqueue(() => { try { action(); done.SetResult(true); } catch (Exception e) { done.SetException(e); } });
+            Enqueue(() => { try { action(); done.SetResult(true); } catch (Exception e) { done.SetException(e); } }, true);
             done.Task.GetAwaiter().GetResult();
         }
 
@@ -74,8 +81,17 @@ namespace Phone
             {
                 SetSynchronizationContext(this);
                 started.Set();
-                foreach (var action in queue.GetConsumingEnumerable())
+                while (true)
+                {
+                    Action action;
+                    lock (queue)
+                    {
+                        while (queue.Count == 0) Monitor.Wait(queue);
+                        action = queue.First.Value.Run;
+                        queue.RemoveFirst();
+                    }
                     Run(action, true);
+                }
             }) { IsBackground = true, Name = "main" };
             thread.Start();
             started.Wait();
@@ -103,7 +119,16 @@ namespace Phone
             while (true)
             {
                 Thread.Sleep(10);
-                if (!IsBlocked || !queue.TryTake(out var action)) continue;
+                if (!IsBlocked) continue;
+                Action action;
+                lock (queue)
+                {
+                    var node = queue.First;
+                    while (node != null && !node.Value.Awaited) node = node.Next;
+                    if (node == null) continue;
+                    action = node.Value.Run;
+                    queue.Remove(node);
+                }
                 lock (pump)
                 {
                     helper = Thread.CurrentThread;
@@ -148,7 +173,8 @@ namespace Phone
         public string RuntimePlatform => Device.Android;
         public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
-        public void BeginInvokeOnMainThread(Action action) => loop.Enqueue(action);
+        // Device.InvokeOnMainThreadAsync posts a closure of its own, whose task its caller awaits.
+        public void BeginInvokeOnMainThread(Action action) => loop.Enqueue(action, action.Method.DeclaringType?.DeclaringType == typeof(Device));
         public Ticker CreateTicker() => new NoTicker();
         public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
         public string GetHash(string input) => GetMD5Hash(input);
