@@ -33,33 +33,22 @@ namespace DALDELIO.Extensions
         private const string CustomerDataKey = "CustomerData";
 
         /// <summary>
-        /// On the main thread the write is immediate. From any other thread it is queued to the
-        /// main thread, and this method returns before the write has run.
+        /// Preferences may be used from any thread, so reads and writes take effect at once on
+        /// the calling thread, and a read after a write finds the value.
         /// </summary>
         private static void setData(string PreferenceKey, string value)
         {
-            if (MainThread.IsMainThread)
-                Preferences.Set(PreferenceKey, value);
-            else
-                MainThread.BeginInvokeOnMainThread(() => { Preferences.Set(PreferenceKey, value); });
+            Preferences.Set(PreferenceKey, value);
         }
         private static string getData(string PreferenceKey)
         {
-            var HasApp = false;
-
-            if (MainThread.IsMainThread)
-                HasApp = Preferences.ContainsKey(PreferenceKey);
-            else
-                MainThread.BeginInvokeOnMainThread(() => { HasApp = Preferences.ContainsKey(PreferenceKey); });
+            var HasApp = Preferences.ContainsKey(PreferenceKey);
 
             var SavedData = "";
 
             if (HasApp)
             {
-                if (MainThread.IsMainThread)
-                    SavedData = Preferences.Get(PreferenceKey, null);
-                else
-                    MainThread.BeginInvokeOnMainThread(() => { SavedData = Preferences.Get(PreferenceKey, null); });
+                SavedData = Preferences.Get(PreferenceKey, null);
                 return SavedData;
             }
             else

@@ -105,7 +105,8 @@ namespace DALDELIO.Extensions
         // Notifications
         public static async Task<NotificationStatusModel> SetNotificationStatusModel(NotificationStatusModel notificationStatusModel)
         {
-            // first we remove the customer id
+            // first we remove the customer id; the stored entry is this customer's or an unclaimed one
+            var customerId = notificationStatusModel.CustomerId;
             notificationStatusModel.CustomerId = 0;
 
             var notificationStatusModels = await getData(NotificationStatusKey).ConfigureAwait(false);
@@ -115,10 +116,10 @@ namespace DALDELIO.Extensions
             if (!string.IsNullOrEmpty(notificationStatusModels))
                 listOfNotifications = JsonConvert.DeserializeObject<List<NotificationStatusModel>>(notificationStatusModels);
 
-            if (!listOfNotifications.Any(x => x.Id == notificationStatusModel.Id))
+            if (!listOfNotifications.Any(x => x.Id == notificationStatusModel.Id && (x.CustomerId == customerId || x.CustomerId == 0)))
                 listOfNotifications.Add(notificationStatusModel);
             else
-                notificationStatusModel = listOfNotifications.FirstOrDefault(x => x.Id == notificationStatusModel.Id);
+                notificationStatusModel = listOfNotifications.FirstOrDefault(x => x.Id == notificationStatusModel.Id && (x.CustomerId == customerId || x.CustomerId == 0));
 
             var save = JsonConvert.SerializeObject(listOfNotifications);
             await setData(NotificationStatusKey, save);
@@ -130,11 +131,8 @@ namespace DALDELIO.Extensions
         {
             List<NotificationStatusModel> listOfNotifications = new List<NotificationStatusModel>();
             
-            AccountToken account = null;
-            if (MainThread.IsMainThread)
-                account = GetAccountAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-            else
-                MainThread.BeginInvokeOnMainThread(() => { account = GetAccountAsync().ConfigureAwait(false).GetAwaiter().GetResult(); });
+            // Secure storage may be read from any thread, so the account is read where this runs.
+            AccountToken account = GetAccountAsync().ConfigureAwait(false).GetAwaiter().GetResult();
 
             if (account != null)
             {
@@ -191,8 +189,25 @@ namespace DALDELIO.Extensions
             return unreadNotifications == 0 ? string.Empty : unreadNotifications.ToString();
         }
         /// <summary>
-        /// Saves the list GetNotifications returned, which is filtered to the current customer and
-        /// deduplicated. That list replaces everything under NotificationStatusKey.
+        /// Puts the list GetNotifications returned, which is filtered to the current customer and
+        /// deduplicated, in place of that customer's stored entries; other customers' entries stay.
+        /// </summary>
+        private static async Task SaveCustomerNotifications(List<NotificationStatusModel> notifications)
+        {
+            var account = await GetAccountAsync().ConfigureAwait(false);
+            var SavedData = await getData(NotificationStatusKey).ConfigureAwait(false);
+            List<NotificationStatusModel> listOfNotifications = new List<NotificationStatusModel>();
+
+            if (!string.IsNullOrEmpty(SavedData))
+                listOfNotifications = JsonConvert.DeserializeObject<List<NotificationStatusModel>>(SavedData);
+            if (account != null)
+                listOfNotifications.RemoveAll(r => r.CustomerId == account.CustomerId);
+            listOfNotifications.AddRange(notifications);
+
+            await setData(NotificationStatusKey, JsonConvert.SerializeObject(listOfNotifications)).ConfigureAwait(false);
+        }
+        /// <summary>
+        /// Marks the current customer's entry read; the list is saved as in SaveCustomerNotifications.
         /// </summary>
         public static async Task SetNotificationAsRead(int id)
         {
@@ -205,13 +220,11 @@ namespace DALDELIO.Extensions
                     notifications[i].IsRead = true;
                 }
             }
-            var listOfNotifications = JsonConvert.SerializeObject(notifications);
-
-            await setData(NotificationStatusKey, listOfNotifications).ConfigureAwait(false);
+            await SaveCustomerNotifications(notifications).ConfigureAwait(false);
         }
         /// <summary>
-        /// Only sets IsDelete, so the entry stays in storage. The saved list is the same filtered
-        /// list as in SetNotificationAsRead.
+        /// Only sets IsDelete, so the entry stays in storage. The list is saved as in
+        /// SetNotificationAsRead.
         /// </summary>
         public static async Task RemoveNotification(int id)
         {
@@ -224,9 +237,7 @@ namespace DALDELIO.Extensions
                     notifications[i].IsDelete = true;
                 }
             }
-            var listOfNotifications = JsonConvert.SerializeObject(notifications);
-
-            await setData(NotificationStatusKey, listOfNotifications).ConfigureAwait(false);
+            await SaveCustomerNotifications(notifications).ConfigureAwait(false);
         }
     }
 }

@@ -202,9 +202,9 @@ namespace DALDELIO.Infrastructure
 
 		/// <summary>
 		/// Same as the generic version for calls with no result; every failure is swallowed after
-		/// logging.
+		/// logging, and false tells the caller that the call did not go through.
 		/// </summary>
-		public async Task CallAsync(Func<Task> func, bool showLoading = true, string loadingMessage = "", bool hideExceptionMessage = false)
+		public async Task<bool> CallAsync(Func<Task> func, bool showLoading = true, string loadingMessage = "", bool hideExceptionMessage = false)
 		{
 
 			var dictProperties = new Dictionary<string, string>();
@@ -225,10 +225,8 @@ namespace DALDELIO.Infrastructure
 
 				}
 
-				// Blocks on the call instead of awaiting it; exceptions still reach the catch
-				// blocks below.
-				func().ConfigureAwait(false).GetAwaiter().GetResult();
-
+				await func().ConfigureAwait(false);
+				return true;
 			}
 			catch (HttpExceptionHandler httpexception)
 			{
@@ -245,6 +243,7 @@ namespace DALDELIO.Infrastructure
 					dialogs.HideLoading();
 
 			}
+			return false;
 		}
 
 		/// <summary>
@@ -263,8 +262,8 @@ namespace DALDELIO.Infrastructure
 					return Task.CompletedTask;
 				};
 
-			// failCallback and finallyCallback are never invoked in this method; errors go through
-			// the same handling as CallAsync.
+			// Errors go through the same handling as CallAsync, then reach failCallback;
+			// finallyCallback runs on every path, after the loading dialog is hidden.
 			if (failCallback == null)
 				failCallback = _ =>
 				{
@@ -295,16 +294,18 @@ namespace DALDELIO.Infrastructure
 			{
 				dictProperties = await ManageHttpException(httpexception, showLoading, hideExceptionMessage, dictProperties).ConfigureAwait(false);
 				ExceptionHandler.LogException(httpexception, dictProperties);
+				await failCallback(httpexception).ConfigureAwait(false);
 			}
 			catch (Exception ex)
 			{
 				ExceptionHandler.LogException(ex, dictProperties);
+				await failCallback(ex).ConfigureAwait(false);
 			}
 			finally
 			{
 				if (showLoading)
 					dialogs.HideLoading();
-
+				finallyCallback?.Invoke();
 			}
 		}
 
@@ -533,8 +534,7 @@ namespace DALDELIO.Infrastructure
 							await CheckCurrentAppVersion();
 						}
 						else
-
-							Thread.CurrentThread.Abort();
+							System.Diagnostics.Process.GetCurrentProcess().Kill();
 
 					}
 				}

@@ -21,11 +21,12 @@ namespace DALDELIO.Infrastructure
         }
 
         /// <summary>
-        /// Sets the token on the shared client's default headers, so it stays for later calls,
-        /// including ones made without a token.
+        /// Sets the stored account's token on the shared client's default headers; a call made
+        /// without a token, or with no account stored, sends none.
         /// </summary>
         private HttpClient CreateClient(bool withOutToken = false)
         {
+            this._httpClient.DefaultRequestHeaders.Authorization = null;
             if (!withOutToken)
             {
                 var account = SecureStorageExtension.GetAccount();

@@ -918,13 +918,11 @@ namespace DALDELIO.Services
         {
             var page10 = new List<MagazineTemplateModel>();
 
-            // These lookups call FirstOrDefault directly on the list, without the null-element
-            // filter used on the earlier pages.
-            var productwin31 = products.FirstOrDefault(w => w.SKU == "71011");
+            var productwin31 = products.Where(w => w != null).FirstOrDefault(w => w.SKU == "71011");
 
-            var productwin32 = products.FirstOrDefault(w => w.SKU == "28503");
+            var productwin32 = products.Where(w => w != null).FirstOrDefault(w => w.SKU == "28503");
 
-            var productwin33 = products.FirstOrDefault(w => w.SKU == "71060");
+            var productwin33 = products.Where(w => w != null).FirstOrDefault(w => w.SKU == "71060");
 
 
             // Of the three products looked up, the Template3 entry uses the first and third; the
@@ -1016,11 +1014,11 @@ namespace DALDELIO.Services
         {
             var page11 = new List<MagazineTemplateModel>();
 
-            var productwin31 = products.FirstOrDefault(w => w.SKU == "30560");
+            var productwin31 = products.Where(w => w != null).FirstOrDefault(w => w.SKU == "30560");
 
-            var productwin32 = products.FirstOrDefault(w => w.SKU == "30570");
+            var productwin32 = products.Where(w => w != null).FirstOrDefault(w => w.SKU == "30570");
 
-            var productwin33 = products.FirstOrDefault(w => w.SKU == "30565");
+            var productwin33 = products.Where(w => w != null).FirstOrDefault(w => w.SKU == "30565");
 
 
             // Three separate entries on one page index, each carrying its own copy of the title.
@@ -1159,7 +1157,7 @@ namespace DALDELIO.Services
         {
             var page12 = new List<MagazineTemplateModel>();
 
-            var productwin31 = products.FirstOrDefault(w => w.SKU == "26136");
+            var productwin31 = products.Where(w => w != null).FirstOrDefault(w => w.SKU == "26136");
             page12.Add(new MagazineTemplateModel
             {
                 pageIndex = 11,
@@ -1189,7 +1187,7 @@ namespace DALDELIO.Services
                 }
             });
 
-            var productwin32 = products.FirstOrDefault(w => w.SKU == "26130");
+            var productwin32 = products.Where(w => w != null).FirstOrDefault(w => w.SKU == "26130");
             page12.Add(new MagazineTemplateModel
             {
                 pageIndex = 11,
@@ -1227,9 +1225,9 @@ namespace DALDELIO.Services
 
 
             // Both products here feed the two slots of one Template3 entry.
-            var productwin33 = products.FirstOrDefault(w => w.SKU == "26138");
+            var productwin33 = products.Where(w => w != null).FirstOrDefault(w => w.SKU == "26138");
 
-            var productwin34 = products.FirstOrDefault(w => w.SKU == "26137");
+            var productwin34 = products.Where(w => w != null).FirstOrDefault(w => w.SKU == "26137");
             page12.Add(new MagazineTemplateModel
             {
                 pageIndex = 11,
@@ -1279,7 +1277,7 @@ namespace DALDELIO.Services
         {
             var page13 = new List<MagazineTemplateModel>();
 
-            var productwin31 = products.FirstOrDefault(w => w.SKU == "26070");
+            var productwin31 = products.Where(w => w != null).FirstOrDefault(w => w.SKU == "26070");
             page13.Add(new MagazineTemplateModel
             {
                 pageIndex = 12,

@@ -1,5 +1,5 @@
 using System;
-using System.Net;
+using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 using DALDELIO.Infrastructure;
@@ -30,13 +30,16 @@ namespace DALDELIO.Services
         public async Task<AccountToken> GetUserToken(string userName, string passWord, int storeId, bool isGuest)
         {
             var getUserTokenEndpoint = $"token?StoreId={storeId}&IsGuest={isGuest.ToString().ToLower()}";
+            // The credentials travel in the body of a POST, never in the address.
+            var credentials = new Dictionary<string, string>();
 
             if (!string.IsNullOrEmpty(userName) && !string.IsNullOrEmpty(passWord) && !isGuest)
             {
-                getUserTokenEndpoint += $"&Username={WebUtility.UrlEncode(userName)}&Password={WebUtility.UrlEncode(passWord)}";
+                credentials["Username"] = userName;
+                credentials["Password"] = passWord;
             }
 
-            var result = await GetAsync<AccountToken>(getUserTokenEndpoint, true);
+            var result = await PostAsync<AccountToken, Dictionary<string, string>>(getUserTokenEndpoint, credentials, true);
             result.IsGuest = isGuest;
             result.LoginDate = DateTime.UtcNow;
 

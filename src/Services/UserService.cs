@@ -15,7 +15,7 @@ namespace DALDELIO.Services
 
         /// <summary>
         /// The account is read from storage once, here. Later changes reach this instance only
-        /// through SetAccountToken.
+        /// through SetAccountToken and LogOut.
         /// </summary>
         public UserService()
         {
@@ -24,8 +24,9 @@ namespace DALDELIO.Services
 
         public bool IsGuest => _accountToken.IsGuest;
         /// <summary>
-        /// CustomerId is the only member that returns a value (0) when no account is held. IsGuest,
-        /// IsAdmin and LoginDate need a stored account, and LoginDate also needs it to be set.
+        /// CustomerId is the only member that returns a value (0) when no account is held, as after
+        /// a logout. IsGuest, IsAdmin and LoginDate need a stored account, and LoginDate also needs
+        /// it to be set.
         /// </summary>
         public int CustomerId 
         {
@@ -57,11 +58,12 @@ namespace DALDELIO.Services
         }
 
         /// <summary>
-        /// Clears storage only. The cached account stays in this instance.
+        /// Clears the stored account and the one cached in this instance.
         /// </summary>
         public async Task LogOut()
         {
             await SecureStorageExtension.RemoveAccount();
+            _accountToken = null;
         }
     }
 }

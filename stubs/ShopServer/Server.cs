@@ -30,7 +30,7 @@ namespace ShopServer
             app.MapGet("/api/stores/getallstores", () => shop.Stores(true));
             app.MapGet("/api/stores/storeinfo", (int storeId) => Answer(() => shop.StoreInfo(storeId)));
             app.MapGet("/api/versions", () => shop.Versions());
-            app.MapGet("/token", (int StoreId, bool IsGuest, string Username, string Password) => Answer(() => shop.Token(StoreId, IsGuest, Username, Password)));
+            app.MapPost("/token", (int StoreId, bool IsGuest, JsonObject body) => Answer(() => shop.Token(StoreId, IsGuest, body["Username"]?.GetValue<string>(), body["Password"]?.GetValue<string>())));
 
             app.MapPost("/api/customers/registertoken", (JsonObject body) => Answer(() => shop.RegisterPushToken(body)));
             app.MapGet("/api/customers/getcustomer", (int customerId) => Answer(() => shop.Customer(customerId)));
