@@ -81,12 +81,17 @@ namespace DALDELIO.Area.Catalog.ViewModel
                     var callItems = await this.CallAsync(() => UnityOfServices.CatalogService.SearchProducts(new ProductParametersDto() { CategoryId = dashBorad.ABOCategoryId, StoreId = StoreId, PageSize = 50, CustomerId = User.CustomerId }, User.IsAdmin), false).ConfigureAwait(false);
                     if (callItems != null)
                     {
-                        foreach (var product in callItems)
+                        // Items is changed on the main thread because the call above resumes
+                        // without the UI context.
+                        await Xamarin.Forms.Device.InvokeOnMainThreadAsync(() =>
                         {
-                            // Each product model takes the stored wish list, so its state reflects
-                            // the wish list as read at this point.
-                            Items.Add(new ProductModel(product, wishListCart));
-                        }
+                            foreach (var product in callItems)
+                            {
+                                // Each product model takes the stored wish list, so its state
+                                // reflects the wish list as read at this point.
+                                Items.Add(new ProductModel(product, wishListCart));
+                            }
+                        });
                     }
        
                     // A failed or empty call leaves Items empty and ItemsCount at zero.

@@ -113,8 +113,8 @@ namespace DALDELIO.Area.Catalog.ViewModel
                     {
                         var cci = new CatalogCategoryItem(item);
                         // The first category is auto-selected only when nothing is selected yet,
-                        // so an earlier selection survives a reload.
-                        if (SelectedCategories == null)
+                        // so an earlier selection survives a reload on its rebuilt item.
+                        if (SelectedCategories == null || ((CatalogCategoryItem)SelectedCategories).CategoryModel.Id == item.Id)
                         {
                             cci.IsSelected = true;
                             SelectedCategories = cci;
@@ -134,17 +134,20 @@ namespace DALDELIO.Area.Catalog.ViewModel
                             cci.IsSubcategory = true;
                             // As with categories, the first subcategory is selected only when none
                             // is selected yet.
-                            if (SelectedSubCategories == null)
+                            if (SelectedSubCategories == null || ((CatalogCategoryItem)SelectedSubCategories).CategoryModel.Id == item.Id)
                             {
                                 cci.IsSelected = true;
                                 SelectedSubCategories = cci;
                             }
                             ListSubCategories.Add(cci);
                         }
-                        // Products load only when the first category has subcategories; a category
-                        // without them leaves Items empty here.
                         await SubCategoryChange().ConfigureAwait(false);
 
+                    }
+                    else
+                    {
+                        // A category without subcategories lists its own products.
+                        await GetItems(firstCategory.Id).ConfigureAwait(false);
                     }
                 }
                 
@@ -295,8 +298,9 @@ namespace DALDELIO.Area.Catalog.ViewModel
             var shoppingOutVm = await BaseMoveProductToWishList(id);
    
             var prod = Items.FirstOrDefault(f => f.Id == id);
-            // If the id is not in Items, only the wish-list move happens.
-            if (prod != null)
+            // If the id is not in Items, only the wish-list move happens; a failed move keeps the
+            // quantity.
+            if (prod != null && shoppingOutVm != null)
             {
                 prod.Quantity = 1;
                 
@@ -330,8 +334,8 @@ namespace DALDELIO.Area.Catalog.ViewModel
                 return;
             }
             var categorySelected = ((CatalogCategoryItem)SelectedCategories);
-            // Load-more appends only inside a category with subcategories; categories without them
-            // get no extra pages.
+            // Inside a category with subcategories the selected one gets the next page; a category
+            // without them gets its own next page.
             if (categorySelected.CategoryModel.SubCategories != null && categorySelected.CategoryModel.SubCategories.Any())
             {
                 if (SelectedSubCategories == null)
@@ -350,6 +354,10 @@ namespace DALDELIO.Area.Catalog.ViewModel
                     await GetItems(item.Id, false).ConfigureAwait(false);
                 }
 
+            }
+            else
+            {
+                await GetItems(categorySelected.CategoryModel.Id, false).ConfigureAwait(false);
             }
         }
     }

@@ -180,13 +180,14 @@ namespace DALDELIO.Area.Catalog.ViewModel
                         );
                 }
                 // If no offer matches Parameter, SelectedSnapOffer is null, IndexOf returns -1,
-                // and SetProductData then throws on the null product.
+                // and no product data is set.
                 SelectedSnapOffer = SnapOffers.FirstOrDefault(f => f.Id == (int)Parameter);
                 SelectedIndex = SnapOffers.IndexOf(SelectedSnapOffer);
                 // The selected index is broadcast so the view can move the rotator to the chosen
                 // offer; the SelectedIndex binding alone is set before the view has its items.
                 MessagingCenter.Send<SnapOffersViewModel, int>(this, "SnapOffersSelectedIndex", SelectedIndex);
-                await SetProductData(SelectedSnapOffer).ConfigureAwait(false);
+                if (SelectedSnapOffer != null)
+                    await SetProductData(SelectedSnapOffer).ConfigureAwait(false);
             }
             await base.OnPageAppearing();
         }

@@ -23,8 +23,9 @@ namespace DALDELIO.Area.Dashboard.View
             BindingContext = vm;
 
             // Blocks the constructor until loading completes, so the page has its data before it
-            // is shown; the UI thread waits for the whole load.
-            vm.InitializeAsync(null).ConfigureAwait(false).GetAwaiter().GetResult();
+            // is shown; the load runs off the UI thread, so none of it waits for the thread that
+            // waits for it.
+            System.Threading.Tasks.Task.Run(() => vm.InitializeAsync(null)).GetAwaiter().GetResult();
         }
     }
 }

@@ -128,7 +128,8 @@ namespace DALDELIO.Area.Dashboard.View
             // messages above update them.
             if (mainViewModel != null)
             {
-                var badgesData = mainViewModel.GetBadgesData().ConfigureAwait(false).GetAwaiter().GetResult();
+                // Fetched off the UI thread, so none of it waits for the thread that waits for it.
+                var badgesData = System.Threading.Tasks.Task.Run(() => mainViewModel.GetBadgesData()).GetAwaiter().GetResult();
                 Badge.SetText(NotificationsTab, badgesData.NotificationsCount);
                 Badge.SetText(WhishListTab, badgesData.WhishListCount);
             }

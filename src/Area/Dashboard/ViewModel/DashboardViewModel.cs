@@ -195,23 +195,28 @@ namespace DALDELIO.Area.Dashboard.ViewModel
             var Ret = await this.CallAsync(() => UnityOfServices.CatalogService.GetSnapOffers(StoreId, 0, User.IsAdmin,User.CustomerId), false, "", true).ConfigureAwait(false);
             // Stored even when null, so a failed call also clears the cached offers.
             PreferencesExtension.SetSnapOffers(Ret);
-            // A fresh collection replaces the old one so bindings see one property change instead
-            // of clearing a list that is on screen.
-            SnapOffers = new MvvmHelpers.ObservableRangeCollection<ProductDto>();
-            if (Ret != null)
+            // The list on screen is changed on the main thread because the call above resumes
+            // without the UI context.
+            await Device.InvokeOnMainThreadAsync(() =>
             {
-                foreach (ProductDto item in Ret.Where(w => w.SnapOfferShowOnDashboard == true))
+                // A fresh collection replaces the old one so bindings see one property change
+                // instead of clearing a list that is on screen.
+                SnapOffers = new MvvmHelpers.ObservableRangeCollection<ProductDto>();
+                if (Ret != null)
                 {
-                    SnapOffers.Add(item);
+                    foreach (ProductDto item in Ret.Where(w => w.SnapOfferShowOnDashboard == true))
+                    {
+                        SnapOffers.Add(item);
+                    }
                 }
-            }
-            // Exactly one of ShowSnapOffers and ShowEmptySnapOffers is true; ShowOneSnapOffers is
-            // true only alongside ShowSnapOffers.
-            ShowSnapOffers = SnapOffers.Count > 0;
-            ShowEmptySnapOffers = SnapOffers.Count == 0;
-            ShowOneSnapOffers = SnapOffers.Count == 1;
-            if (ShowOneSnapOffers)
-                OneSnapOffer = SnapOffers.FirstOrDefault();
+                // Exactly one of ShowSnapOffers and ShowEmptySnapOffers is true; ShowOneSnapOffers
+                // is true only alongside ShowSnapOffers.
+                ShowSnapOffers = SnapOffers.Count > 0;
+                ShowEmptySnapOffers = SnapOffers.Count == 0;
+                ShowOneSnapOffers = SnapOffers.Count == 1;
+                if (ShowOneSnapOffers)
+                    OneSnapOffer = SnapOffers.FirstOrDefault();
+            });
         }
         private async Task SetDashboard()
         {

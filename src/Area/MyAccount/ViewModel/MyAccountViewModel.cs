@@ -325,12 +325,13 @@ namespace DALDELIO.Area.MyAccount.ViewModel
                     RoleId = SelectedRole.ID
                 };
 
-                // The Editable reset and the success alert below run whatever the update returned,
-                // once CallAsync completes without throwing.
-                await CallAsync(() =>
+                // The Editable reset and the success alert below run only when the update went
+                // through; a refused one keeps the fields as they are.
+                if (!await CallAsync(() =>
                 {
                     return UnityOfServices.CustomerService.Update(customer);
-                }).ConfigureAwait(false);
+                }).ConfigureAwait(false))
+                    return;
 
 
                 // Collects every public bool property whose name contains "Editable". A new bool
@@ -440,12 +441,12 @@ namespace DALDELIO.Area.MyAccount.ViewModel
         /// <returns></returns>
         private async Task DeleteCustomer() 
         {
-            // The logout and navigation below run once CallAsync completes, whatever the removal
-            // result.
-            await CallAsync(() =>
+            // The logout and navigation below run only when the removal went through.
+            if (!await CallAsync(() =>
             {
                 return UnityOfServices.CustomerService.RemoveCustomer(User.CustomerId);
-            }).ConfigureAwait(false);
+            }).ConfigureAwait(false))
+                return;
             // The user is logged out before navigating, so the login page starts with no signed-in
             // session.
             await User.LogOut();

@@ -74,9 +74,11 @@ namespace DALDELIO.Area.WhishList.ViewModel
 
         public async Task RemoveAddress(int id)
         {
-            // The server removal is awaited before the local list changes.
-            await CallAsync(() => UnityOfServices.CustomerService.RemoveAddresses(id, User.CustomerId))
-                .ConfigureAwait(false);
+            // The server removal is awaited before the local list changes, and a refused one
+            // leaves the list as it is.
+            if (!await CallAsync(() => UnityOfServices.CustomerService.RemoveAddresses(id, User.CustomerId))
+                .ConfigureAwait(false))
+                return;
 
             var item = Address.FirstOrDefault(f => f.AddressId == id);
 
