@@ -51,11 +51,11 @@ namespace DALDELIO.Area.Magazine.Templates
             // product show its saved state without reading preferences again for each one.
             ShoppingCartOutputDto shoppingCart = PreferencesExtension.GetWishList();
             var containerTemplate = new MagazineTemplateGrid();
-            // Row heights are added in Id order. Row k's height therefore comes from the k-th
-            // component by Id, whatever its Position. Titles always get a fixed 88-unit row, even
-            // when hidden. Other hidden components get a zero-height row, so they keep their row
-            // slot but take no space.
-            foreach (var item in newValue.Components.OrderBy(o => o.Id))
+            // Row heights are added in Position order, the order the second pass fills the rows
+            // in, so row k's height comes from the component placed in it. Titles always get a
+            // fixed 88-unit row, even when hidden. Other hidden components get a zero-height row,
+            // so they keep their row slot but take no space.
+            foreach (var item in newValue.Components.OrderBy(o => o.Position))
             {
                 if (item.ComponentIdEnum == ComponentEnum.Title)
                 {

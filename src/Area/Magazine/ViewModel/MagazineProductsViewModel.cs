@@ -83,17 +83,22 @@ namespace DALDELIO.Area.Magazine.ViewModel
                 List<MagazineProductDto> products = await this.CallAsync<List<MagazineProductDto>>(() => { return UnityOfServices.MagazineService.GetProducts(magazineItem.MagazineId, User.CustomerId, StoreId); }).ConfigureAwait(false);
                 // Only available products are kept, ordered by Position; a null response leaves
                 // both lists empty and the count at zero.
+                // Items is changed on the main thread because the call above resumes without the
+                // UI context.
                 if (products != null)
-                    foreach (MagazineProductDto a in products.Where(w=>w.Available).OrderBy(o => o.Position))
+                    await Device.InvokeOnMainThreadAsync(() =>
                     {
-                        // Each model is built against the stored wish list, so quantities already
-                        // there show on first load.
-                        var product = new ProductModel(a, wishListCart);
-                        Items.Add(product); 
-                        // The same model instances go into Items and allItems, so a quantity
-                        // change made on a filtered list also shows once the search is cleared.
-                        allItems.Add(product);
-                    }
+                        foreach (MagazineProductDto a in products.Where(w=>w.Available).OrderBy(o => o.Position))
+                        {
+                            // Each model is built against the stored wish list, so quantities
+                            // already there show on first load.
+                            var product = new ProductModel(a, wishListCart);
+                            Items.Add(product); 
+                            // The same model instances go into Items and allItems, so a quantity
+                            // change made on a filtered list also shows once the search is cleared.
+                            allItems.Add(product);
+                        }
+                    });
 
                 
                 ItemsCount = allItems.Count;
@@ -141,9 +146,9 @@ namespace DALDELIO.Area.Magazine.ViewModel
 
         async Task SearchProducts()
         {
-            // Filtering starts at three characters; a shorter text restores the full list. A null
-            // SearchText throws here.
-            if (SearchText.ToCharArray().Count() > 2)
+            // Filtering starts at three characters; a shorter or missing text restores the full
+            // list.
+            if (SearchText != null && SearchText.ToCharArray().Count() > 2)
             {
                 string upperSearchText = SearchText.ToUpper();
                 // The match ignores case and looks at name, SKU and description; a null field on

@@ -145,8 +145,7 @@ namespace DALDELIO.Area.Magazine.ViewModel
 
         async Task GetData(MagazineDto magazineItem)
         {
-            // The loading dialog is shown and hidden only on Android. It is hidden only when the
-            // response is not null, so a null response leaves it showing.
+            // The loading dialog is shown and hidden only on Android, whatever the response.
             if (DeviceInfo.Platform == DevicePlatform.Android)
                 dialogs.ShowLoading();
             AllTemplates.Clear();
@@ -170,15 +169,14 @@ namespace DALDELIO.Area.Magazine.ViewModel
                 foreach (MagazineTemplatesPagesDto templatePage in AllTemplatesWithOutConvert)
                     templates.AddRange(templatePage.ConvertToTemplates(MoveToWishListCommand, QuantityChangeCommand, wishListCart));
                 LRWorldCaption = magazineItem.MagazineName;
-                // Max throws on an empty sequence, so a non-null response that yields no templates
-                // fails here.
-                MaxPageIndex = templates.Select(s => s.pageIndex).Max();
+                // A response that yields no templates has the single page 0.
+                MaxPageIndex = templates.Select(s => s.pageIndex).DefaultIfEmpty().Max();
                 foreach (MagazineTemplateModel item in templates)
                     AllTemplates.Add(item);
-
-                if (DeviceInfo.Platform == DevicePlatform.Android)
-                    dialogs.HideLoading();
             }
+
+            if (DeviceInfo.Platform == DevicePlatform.Android)
+                dialogs.HideLoading();
         }
 
         async Task SetPageDataAsync()

@@ -60,7 +60,9 @@ namespace DALDELIO.Area.Notifications.ViewModel
                 // Storage is updated before the list, and the count is read afterwards, so the
                 // badge reflects the deletion.
                 await SecureStorageExtension.RemoveNotification(notificationsModel.notificationsModel.Id).ConfigureAwait(false);
-                Notifications.Remove(notificationsModel);
+                // The list on screen is changed on the main thread, as the await above resumes
+                // without the UI context.
+                await Xamarin.Forms.Device.InvokeOnMainThreadAsync(() => Notifications.Remove(notificationsModel));
 
                 string unreadCount = await SecureStorageExtension.GetUnReadNotificationsCount().ConfigureAwait(false);
                 SetNotificationsCount(unreadCount.ToString());
@@ -110,7 +112,9 @@ namespace DALDELIO.Area.Notifications.ViewModel
 
                     if (!notificationStatusModel.IsDelete)
                     {
-                        Notifications.Add(new Model.NotificationsListItem(notification, notificationStatusModel));
+                        // Added on the main thread, as the awaits above resume without the UI
+                        // context.
+                        await Xamarin.Forms.Device.InvokeOnMainThreadAsync(() => Notifications.Add(new Model.NotificationsListItem(notification, notificationStatusModel)));
                     }
                 }
             }

@@ -38,9 +38,11 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
         void SetImageURIPropertyChanged(string newValue)
         {
             ImageSource source = null;
-            // Any value starting with "http" is loaded as a URI, anything else as an embedded
-            // resource name; a null value throws here.
-            if (newValue.StartsWith("http"))
+            // Null or empty clears the picture. Any value starting with "http" is loaded as a URI,
+            // anything else as an embedded resource name.
+            if (string.IsNullOrEmpty(newValue))
+                source = null;
+            else if (newValue.StartsWith("http"))
             {
                 source = ImageSource.FromUri(new Uri(newValue));
             }
@@ -87,11 +89,8 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
         {
             simpleTextLabel.Text = newValue;
         }
-        /// <summary>
-        /// Registered under the property name "Text", the same name TextProperty uses.
-        /// </summary>
         public static readonly BindableProperty TextBackroundColorProperty =BindableProperty.Create(
-            propertyName: "Text",
+            propertyName: "TextBackroundColor",
             returnType: typeof(string),
             declaringType: typeof(ImageText1Component),
             defaultValue: default(string),
@@ -154,10 +153,9 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
             if (labelHeigth > 0 && imageHeigth > 0)
             {
                 // The caption's top sits at 0.73 of the image height, so the part below the image
-                // is the caption height minus the 0.27 it covers. Subtracting 0.35 keeps extra
-                // overlap, and +20 pads the bottom; e.g. label 100, image 400 gives 100 - 140 + 20
-                // = -20, so the grid is 20 shorter than the image.
-                calculatedHeight = labelHeigth - (imageHeigth * 0.35) + 20;
+                // is the caption height minus the 0.27 it covers, and +20 pads the bottom; e.g.
+                // label 100, image 400 gives 100 - 108 + 20 = 12 below the image.
+                calculatedHeight = labelHeigth - (imageHeigth * 0.27) + 20;
                 // Size requests must be set on the main thread; the work is posted there when this
                 // runs from a loader or layout callback on another thread.
                 if (MainThread.IsMainThread)

@@ -29,9 +29,11 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
         private void SetImageURIPropertyChanged(string newValue)
         {
             ImageSource source = null;
-            // Any value starting with "http" is loaded as a URI; everything else is treated as an
-            // embedded resource name. A null value throws here.
-            if (newValue.StartsWith("http"))
+            // Null or empty clears the picture. Any value starting with "http" is loaded as a URI;
+            // everything else is treated as an embedded resource name.
+            if (string.IsNullOrEmpty(newValue))
+                source = null;
+            else if (newValue.StartsWith("http"))
             {
                 source = ImageSource.FromUri(new Uri(newValue));
             }
