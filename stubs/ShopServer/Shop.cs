@@ -19,6 +19,7 @@ namespace ShopServer
         public JsonArray Notifications => (JsonArray)data["notifications"];
         public JsonArray Products => (JsonArray)data["products"];
         public JsonObject AppVersions => (JsonObject)data["app_versions"];
+        public JsonObject Data => data;
 
         public Shop(string dataPath)
         {

@@ -48,6 +48,26 @@ namespace DALDELIO.Tests
             Settle(() => Handset.Run("DeleteCustomerCommand"));
             On<LoginViem>();
             Assert.DoesNotContain(Server.Customers, c => (int)c["id"] == 1);
+
+            // The deleted customer's token goes with it: another customer logs in.
+            Handset.Type("Type your email", "admin@shop.example");
+            Handset.Type("Type your password", "admin123");
+            Settle(() => Handset.Run("LogInCommand"));
+            On<DashboardView>();
+        }
+
+        [Fact]
+        public void ASaveOrDeletionThatFailsKeepsTheAccount()
+        {
+            OnAccount();
+            Handset.Type("Address", "Ermou 12, Athens");
+            var mark = Mark();
+            ServerGoesDown();
+            Settle(() => Handset.Run("SaveCustomerDataCommand"));
+            Assert.False(Said("SuccesfulSaved", mark));
+            Settle(() => Handset.Run("DeleteCustomerCommand"));
+            Assert.IsType<MyAccountView>(Handset.Screen);
+            Assert.NotNull(SecureStorageExtension.GetAccount());
         }
 
         [Fact]
@@ -114,6 +134,34 @@ namespace DALDELIO.Tests
             Settle(() => Handset.Tab(Text("Notifications")));
             Assert.True(Shows("Welcome"));
             Assert.False(Shows("Summer offers"));
+        }
+
+        [Fact]
+        public void AnotherCustomerOnThePhoneKeepsTheFirstOnesReadMarks()
+        {
+            void SwitchTo(string email, string password)
+            {
+                Settle(() => Handset.Tab("Dashboard"));
+                Settle(() => Handset.Run("SettingsCommand"));
+                Settle(() => Handset.Tap("LOG OUT"));
+                Handset.Type("Type your email", email);
+                Handset.Type("Type your password", password);
+                Settle(() => Handset.Run("LogInCommand"));
+                On<DashboardView>();
+            }
+
+            LogIn();
+            Settle(() => Handset.Tab(Text("Notifications")));
+            Settle(() => Handset.Choose("Welcome"));
+            Assert.Equal("1", Badge(Text("Notifications")));
+            Settle(Handset.Back);
+            SwitchTo("admin@shop.example", "admin123");
+            Settle(() => Handset.Tab(Text("Notifications")));
+            Settle(() => Handset.Choose("Partner news"));
+            On<NotificationsDetailView>();
+            Settle(Handset.Back);
+            SwitchTo("maria@shop.example", "maria123");
+            Assert.Equal("1", Badge(Text("Notifications")));
         }
 
         [Fact]

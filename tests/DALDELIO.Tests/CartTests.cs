@@ -27,6 +27,7 @@ namespace DALDELIO.Tests
             Assert.True(Shows("31.90 €"));
             Assert.True(Shows("You see registered customer prices"));
             Assert.Equal("3", Badge("Cart"));
+            Assert.Equal(1, Handset.Loop.Invoke(() => Handset.Tree(Handset.Screen).OfType<Syncfusion.SfNumericUpDown.XForms.SfNumericUpDown>().First().Minimum));
         }
 
         [Fact]

@@ -59,6 +59,18 @@ namespace DALDELIO.Tests
         }
 
         [Fact]
+        public void AFirstCategoryWithoutSubcategoriesListsItsOwnProducts()
+        {
+            Server.Data["categories"][0]["sub_categories"] = null;
+            Server.Products[0]["category_ids"] = new System.Text.Json.Nodes.JsonArray(1);
+            LogIn();
+            Settle(() => Handset.Run("GotoCatalogCommand"));
+            On<CatalogView>();
+            Assert.True(Shows("Aloe Vera Drinking Gel"));
+            Assert.False(Shows("Aloe Vera Hand Cream"));
+        }
+
+        [Fact]
         public void ChoosingAnotherCategoryListsItsOwnFirstSubcategory()
         {
             LogIn();

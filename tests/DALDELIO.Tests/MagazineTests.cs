@@ -45,9 +45,13 @@ namespace DALDELIO.Tests
             On<MagazineProductsView>();
         }
 
+        System.Text.Json.Nodes.JsonArray Pages => (System.Text.Json.Nodes.JsonArray)Server.Data["magazines"][0]["pages"];
+
         [Fact]
         public void APageBuildsEveryComponentAndCountsPages()
         {
+            // A hidden component with the lowest id comes last by position: rows follow positions.
+            ((System.Text.Json.Nodes.JsonArray)Pages[0]["page_templates"][0]["components"]).Add(new System.Text.Json.Nodes.JsonObject { ["id"] = 0, ["component_id"] = 2, ["product_id"] = 0, ["position"] = 9 });
             OpenMagazine();
             Assert.True(Shows("1/3"));
             Assert.True(Shows("ENJOY THE SUMMER"));
@@ -55,6 +59,21 @@ namespace DALDELIO.Tests
             var kinds = Handset.Loop.Invoke(() => Handset.Tree(Handset.Screen).Select(e => e.GetType()).ToList());
             foreach (var kind in new[] { typeof(TitleComponent), typeof(SimpleImageComponent), typeof(TextLines2Component), typeof(SimpleTextComponents), typeof(TextBracketsComponent), typeof(ProductComponent) })
                 Assert.Contains(kind, kinds);
+            var titleRow = Handset.Loop.Invoke(() =>
+            {
+                var title = Handset.Tree(Handset.Screen).OfType<TitleComponent>().First();
+                return ((Xamarin.Forms.Grid)title.Parent).RowDefinitions[Xamarin.Forms.Grid.GetRow(title)].Height.Value;
+            });
+            Assert.Equal(88, titleRow);
+        }
+
+        [Fact]
+        public void AMagazineWhosePagesHoldNothingShowsOnePage()
+        {
+            foreach (var page in Pages)
+                page["page_templates"] = new System.Text.Json.Nodes.JsonArray();
+            OpenMagazine();
+            Assert.True(Shows("1/1"));
         }
 
         [Fact]

@@ -38,6 +38,9 @@ namespace DALDELIO.Tests
             Environment.SetEnvironmentVariable("DALDELIO_DATA", Directory.CreateTempSubdirectory("daldelio-phone").FullName);
         }
 
+        /// <summary>The server stops answering, as when the phone loses its connection.</summary>
+        protected static void ServerGoesDown() => server.StopAsync().GetAwaiter().GetResult();
+
         /// <summary>Starts the app and waits until it has settled on a page other than the loading one.</summary>
         protected static void Launch()
         {
