@@ -105,7 +105,8 @@ namespace DALDELIO.Extensions
         // Notifications
         public static async Task<NotificationStatusModel> SetNotificationStatusModel(NotificationStatusModel notificationStatusModel)
         {
-            // first we remove the customer id; the stored entry is this customer's or an unclaimed one
+            // first we remove the customer id; the stored entry looked up is this customer's or an
+            // unclaimed one
             var customerId = notificationStatusModel.CustomerId;
             notificationStatusModel.CustomerId = 0;
 
