@@ -50,9 +50,7 @@ namespace DALDELIO.Tests
             Assert.DoesNotContain(Server.Customers, c => (int)c["id"] == 1);
 
             // The deleted customer's token goes with it: another customer logs in.
-            Handset.Type("Type your email", "admin@shop.example");
-            Handset.Type("Type your password", "admin123");
-            Settle(() => Handset.Run("LogInCommand"));
+            Settle(() => SignIn("admin@shop.example", "admin123"));
             On<DashboardView>();
         }
 
@@ -144,9 +142,7 @@ namespace DALDELIO.Tests
                 Settle(() => Handset.Tab("Dashboard"));
                 Settle(() => Handset.Run("SettingsCommand"));
                 Settle(() => Handset.Tap("LOG OUT"));
-                Handset.Type("Type your email", email);
-                Handset.Type("Type your password", password);
-                Settle(() => Handset.Run("LogInCommand"));
+                Settle(() => SignIn(email, password));
                 On<DashboardView>();
             }
 

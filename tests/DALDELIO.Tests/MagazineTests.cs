@@ -2,6 +2,7 @@ using DALDELIO.Area.Catalog.View;
 using DALDELIO.Area.Dashboard.View;
 using DALDELIO.Area.Magazine.Templates.TemplateComponents;
 using DALDELIO.Area.Magazine.View;
+using System.Text.Json.Nodes;
 using Phone;
 using Xunit;
 
@@ -45,13 +46,13 @@ namespace DALDELIO.Tests
             On<MagazineProductsView>();
         }
 
-        System.Text.Json.Nodes.JsonArray Pages => (System.Text.Json.Nodes.JsonArray)Server.Data["magazines"][0]["pages"];
+        JsonArray Pages => (JsonArray)Server.Data["magazines"][0]["pages"];
 
         [Fact]
         public void APageBuildsEveryComponentAndCountsPages()
         {
             // A hidden component with the lowest id comes last by position: rows follow positions.
-            ((System.Text.Json.Nodes.JsonArray)Pages[0]["page_templates"][0]["components"]).Add(new System.Text.Json.Nodes.JsonObject { ["id"] = 0, ["component_id"] = 2, ["product_id"] = 0, ["position"] = 9 });
+            ((JsonArray)Pages[0]["page_templates"][0]["components"]).Add(new JsonObject { ["id"] = 0, ["component_id"] = 2, ["product_id"] = 0, ["position"] = 9 });
             OpenMagazine();
             Assert.True(Shows("1/3"));
             Assert.True(Shows("ENJOY THE SUMMER"));
@@ -71,7 +72,7 @@ namespace DALDELIO.Tests
         public void AMagazineWhosePagesHoldNothingShowsOnePage()
         {
             foreach (var page in Pages)
-                page["page_templates"] = new System.Text.Json.Nodes.JsonArray();
+                page["page_templates"] = new JsonArray();
             OpenMagazine();
             Assert.True(Shows("1/1"));
         }
@@ -109,7 +110,7 @@ namespace DALDELIO.Tests
         [Fact]
         public void AProductAlreadyInTheCartShowsWithoutSendingAnything()
         {
-            Server.ProductToCart(new System.Text.Json.Nodes.JsonObject { ["product_id"] = 3, ["quantity"] = 2, ["customer_id"] = 1, ["store_id"] = 1 });
+            Server.ProductToCart(new JsonObject { ["product_id"] = 3, ["quantity"] = 2, ["customer_id"] = 1, ["store_id"] = 1 });
             LogIn();
             Server.Carts[(1, 1)][3] = 5;
             Settle(() => Handset.Run("GotoLrWorldCommand"));

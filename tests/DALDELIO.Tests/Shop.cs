@@ -55,11 +55,17 @@ namespace DALDELIO.Tests
             Launch();
             Handset.Choose("Greece");
             Handset.Settle();
+            SignIn(email, password);
+            Assert.True(Handset.WaitUntil(() => Handset.Page is not DALDELIO.Area.Authentication.View.LoginViem), "the login stays on screen");
+            Handset.Settle();
+        }
+
+        /// <summary>On the login page: types the credentials and logs in.</summary>
+        protected static void SignIn(string email, string password)
+        {
             Handset.Type("Type your email", email);
             Handset.Type("Type your password", password);
             Handset.Run("LogInCommand");
-            Assert.True(Handset.WaitUntil(() => Handset.Page is not DALDELIO.Area.Authentication.View.LoginViem), "the login stays on screen");
-            Handset.Settle();
         }
 
         protected static void Settle(Action touch)
