@@ -1,23 +1,16 @@
-using Acr.UserDialogs;
 using DALDELIO.Area.Dashboard.View;
 using DALDELIO.Extensions;
 using DALDELIO.Helper;
-using DALDELIO.Infrastructure;
 using DALDELIO.Infrastructure.Interfaces;
 using DALDELIO.Model.Token;
 using Autofac;
 using System;
-using System.Dynamic;
-using System.Net.Http;
-using System.Net.Mail;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 using Plugin.FirebasePushNotification;
 using DALDELIO.Services.Generic.Interfaces;
 using DALDELIO.Services.Interfaces;
-using DALDELIO.Model.Store;
 using DALDELIO.Model;
 using Microsoft.AppCenter;
 using Microsoft.AppCenter.Analytics;
@@ -29,7 +22,7 @@ namespace DALDELIO
     public partial class App : Application
     {
         public static IContainer Container { get; private set; }
-        public static DeviceScreenModel deviceScreenModel { get; private set; }
+        public static DeviceScreenModel DeviceScreenModel { get; private set; }
         /// <summary>
         /// Sets nothing up and leaves Container unset. OnStart resolves services from Container, so
         /// the app must be built through the container constructor.
@@ -50,7 +43,7 @@ namespace DALDELIO
             // Must run before OnStart, which reads VersionTracking.IsFirstLaunchEver.
             VersionTracking.Track();
 
-            deviceScreenModel = DeviceScreenHelper.GetScreenDimensions();
+            DeviceScreenModel = DeviceScreenHelper.GetScreenDimensions();
         }
 
         void Current_OnNotificationOpened(object source, FirebasePushNotificationResponseEventArgs e)
@@ -68,18 +61,18 @@ namespace DALDELIO
             // not registered with the server.
             if (tokenAccount == null)
                 return;
-            if (tokenAccount.ExpriresOnDate < DateTime.Now)
+            if (tokenAccount.ExpiresOnDate < DateTime.Now)
                 return;
             var tokenCustomerNotificationModel = new RegisterCustomerTokenDto
             {
-                PlatForm = Device.RuntimePlatform == "Android" ? "android" : "ios",
+                Platform = Device.RuntimePlatform == "Android" ? "android" : "ios",
                 CustomerId = tokenAccount.CustomerId,
                 Token = e.Token
             };
 
-            var unityofservices = Container.Resolve<IUnityOfServices>();
+            var unityOfServices = Container.Resolve<IUnityOfServices>();
             // The registration is not awaited, so the handler returns before the request finishes.
-            unityofservices.TokenService.RegisterNotificationToken(tokenCustomerNotificationModel).ConfigureAwait(false);
+            unityOfServices.TokenService.RegisterNotificationToken(tokenCustomerNotificationModel).ConfigureAwait(false);
             
 
         }
@@ -101,7 +94,7 @@ namespace DALDELIO
                 if (accountToken != null)
                 {
                     // An expired token is dropped for this start only. It stays in secure storage.
-                    if (accountToken.ExpriresOnDate < DateTime.Now)
+                    if (accountToken.ExpiresOnDate < DateTime.Now)
                         accountToken = null;
                     // LoginDate is set once, in UTC, on the first start after sign-in, and then
                     // saved.

@@ -7,11 +7,11 @@ namespace DALDELIO.Extensions
         /// <summary>
         /// Metodo que optiene el color en el diccionario
         /// </summary>
-        public static Color TryGetColor(this ResourceDictionary resourceDictionary, string Key)
+        public static Color TryGetColor(this ResourceDictionary resourceDictionary, string key)
         {
             Color color = Color.Transparent;
             object colorObject = null;
-            resourceDictionary.TryGetValue(Key, out colorObject);
+            resourceDictionary.TryGetValue(key, out colorObject);
             if(colorObject is Color)
             {
                 color = (Color)colorObject;
@@ -23,14 +23,14 @@ namespace DALDELIO.Extensions
         /// <summary>
         /// Metodo que obtiene el estilo del diccionario
         /// </summary>
-        public static Style TryGetStyle(this ResourceDictionary resourceDictionary, string Key)
+        public static Style TryGetStyle(this ResourceDictionary resourceDictionary, string key)
         {
             Style style = null;
-            object colorObject = null;
-            resourceDictionary.TryGetValue(Key, out colorObject);
-            if (colorObject is Style)
+            object styleObject = null;
+            resourceDictionary.TryGetValue(key, out styleObject);
+            if (styleObject is Style)
             {
-                style = (Style)colorObject;
+                style = (Style)styleObject;
             }
             return style;
         }

@@ -9,16 +9,15 @@ namespace DALDELIO.Extensions
         /// 4xx gives the bad-request text, 5xx the server-error text, any other code an empty
         /// string.
         /// </summary>
-        public static string GetErrorMessage(this HttpStatusCode StatusCode)
+        public static string GetErrorMessage(this HttpStatusCode statusCode)
         {
-
-            var result = (int)StatusCode;
-            if (result >= 400 && result <= 499)
+            var code = (int)statusCode;
+            if (code >= 400 && code <= 499)
             {
                 return LocalizeText.GetLocalize("BadRequest");
 
             }
-            else if (result >= 500 && result <= 599)
+            else if (code >= 500 && code <= 599)
             {
                 return LocalizeText.GetLocalize("InternalServerError");
 

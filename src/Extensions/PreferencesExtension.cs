@@ -36,20 +36,15 @@ namespace DALDELIO.Extensions
         /// Preferences may be used from any thread, so reads and writes take effect at once on
         /// the calling thread, and a read after a write finds the value.
         /// </summary>
-        private static void setData(string PreferenceKey, string value)
+        private static void setData(string preferenceKey, string value)
         {
-            Preferences.Set(PreferenceKey, value);
+            Preferences.Set(preferenceKey, value);
         }
-        private static string getData(string PreferenceKey)
+        private static string getData(string preferenceKey)
         {
-            var HasApp = Preferences.ContainsKey(PreferenceKey);
-
-            var SavedData = "";
-
-            if (HasApp)
+            if (Preferences.ContainsKey(preferenceKey))
             {
-                SavedData = Preferences.Get(PreferenceKey, null);
-                return SavedData;
+                return Preferences.Get(preferenceKey, null);
             }
             else
             {
@@ -92,9 +87,7 @@ namespace DALDELIO.Extensions
         public static string GetWishListCount()
         {
 
-            var SavedData = getData(WishListCountKey);
-
-            return SavedData;
+            return getData(WishListCountKey);
         }
         public static void SetWishListCount(string wishListCount)
         {
@@ -124,7 +117,7 @@ namespace DALDELIO.Extensions
             var SavedData = getData(CategoryKey);
             if (String.IsNullOrEmpty(SavedData))
                 return null;
-            return JsonConvert.DeserializeObject<List<CategoryDto>>(SavedData); ;
+            return JsonConvert.DeserializeObject<List<CategoryDto>>(SavedData);
         }
         public static void SetCategories(List<CategoryDto> categories)
         {
@@ -171,9 +164,7 @@ namespace DALDELIO.Extensions
         }
         public static string GetNotificationsToken()
         {
-            var SavedData = getData(NotificationsTokenKey);
-
-            return SavedData;
+            return getData(NotificationsTokenKey);
         }
         public static void SetNotificationsToken(string notificationsToken)
         {
@@ -219,14 +210,14 @@ namespace DALDELIO.Extensions
         {
             var SavedData = getData(CheckForUpdateKey);
 
-            if (bool.TryParse(SavedData, out bool IsCheckForUpdate))
-                return IsCheckForUpdate;
+            if (bool.TryParse(SavedData, out bool checkForUpdate))
+                return checkForUpdate;
             else
                 return false;
         }
-        public static void SetCheckForUpdate(bool CheckForUpdate)
+        public static void SetCheckForUpdate(bool checkForUpdate)
         {
-            setData(CheckForUpdateKey, CheckForUpdate.ToString());
+            setData(CheckForUpdateKey, checkForUpdate.ToString());
         }
 
         public static string GetCustomerData()

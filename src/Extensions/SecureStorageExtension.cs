@@ -14,19 +14,19 @@ namespace DALDELIO.Extensions
     /// </summary>
     public static class SecureStorageExtension
     {
-        private const string APPCountry = "Country";
-        private const string APPAccount = "UserAccount";
+        private const string StoreKey = "Country";
+        private const string AccountKey = "UserAccount";
         private const string NotificationStatusKey = "NotificationStatus";
 
         // Set
-        private static async Task setData(string PreferenceKey, string value)
+        private static async Task setData(string key, string value)
         {
-            await SecureStorage.SetAsync(PreferenceKey, value);
+            await SecureStorage.SetAsync(key, value);
         }
         // Async Get
-        private static async Task<string> getData(string PreferenceKey)
+        private static async Task<string> getData(string key)
         {
-            return await SecureStorage.GetAsync(PreferenceKey);
+            return await SecureStorage.GetAsync(key);
         }
 
         //Delete all
@@ -36,16 +36,16 @@ namespace DALDELIO.Extensions
         }
 
         // Store Functions
-        public static async Task SetStore(int Store)
+        public static async Task SetStore(int store)
         {
-            await setData(APPCountry, Store.ToString());
+            await setData(StoreKey, store.ToString());
         }
         /// <summary>
         /// Returns 0 when no store has been saved or the saved text is not an integer.
         /// </summary>
         public static async Task<int> GetStore()
         {
-            var SavedData = await getData(APPCountry);
+            var SavedData = await getData(StoreKey);
             if (int.TryParse(SavedData, out var intSavedData))
             {
                 return intSavedData;
@@ -61,36 +61,36 @@ namespace DALDELIO.Extensions
         {
             return (await GetAccountAsync()).IsGuest;
         }
-        public static async Task SetAccount(AccountToken Account)
+        public static async Task SetAccount(AccountToken account)
         {
-            var SavedData = JsonConvert.SerializeObject(Account);
-            await setData(APPAccount, SavedData);
+            var SavedData = JsonConvert.SerializeObject(account);
+            await setData(AccountKey, SavedData);
         }
         // Async Get
         public static async Task<AccountToken> GetAccountAsync()
         {
-            var SavedData = await getData(APPAccount);
-            AccountToken AccountToken = null;
+            var SavedData = await getData(AccountKey);
+            AccountToken accountToken = null;
 
             if (!string.IsNullOrEmpty(SavedData))
             {
-                AccountToken = JsonConvert.DeserializeObject<AccountToken>(SavedData);
+                accountToken = JsonConvert.DeserializeObject<AccountToken>(SavedData);
             }
 
-            return AccountToken;
+            return accountToken;
         }
         // Get
         public static AccountToken GetAccount()
         {
-            var SavedData = getData(APPAccount).ConfigureAwait(false).GetAwaiter().GetResult();
-            AccountToken AccountToken = null;
+            var SavedData = getData(AccountKey).ConfigureAwait(false).GetAwaiter().GetResult();
+            AccountToken accountToken = null;
 
             if (!string.IsNullOrEmpty(SavedData))
             {
-                AccountToken = JsonConvert.DeserializeObject<AccountToken>(SavedData);
+                accountToken = JsonConvert.DeserializeObject<AccountToken>(SavedData);
             }
 
-            return AccountToken;
+            return accountToken;
         }
         /// <summary>
         /// SecureStorage.Remove runs synchronously, so the account is gone before the returned task
@@ -98,7 +98,7 @@ namespace DALDELIO.Extensions
         /// </summary>
         public static async Task RemoveAccount()
         {
-            SecureStorage.Remove(APPAccount);
+            SecureStorage.Remove(AccountKey);
         }
 
 

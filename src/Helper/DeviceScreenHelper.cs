@@ -15,8 +15,6 @@ namespace DALDELIO.Helper
         {
 
             var displayInfo = DeviceDisplay.MainDisplayInfo;
-                    var orientation = displayInfo.Orientation; // LandscapeLeft, LandscapeRight, Portrait 
-                    var rotation = displayInfo.Rotation; //  Rotation0, Rotation90, Rotation180,Rotation270
             var density = displayInfo.Density;
             var nativeWidth = displayInfo.Width;
             // Device-independent width is native pixels divided by density, e.g. 1080 / 2.625 =

@@ -11,14 +11,14 @@ namespace DALDELIO.Infrastructure
     /// </summary>
     public class BaseContentPage : ContentPage
     {
-        public BaseContentPage(bool setWhiteBackround = false)
+        public BaseContentPage(bool setWhiteBackground = false)
         {
             Xamarin.Forms.PlatformConfiguration.iOSSpecific.Page.SetUseSafeArea(On<Xamarin.Forms.PlatformConfiguration.iOS>(), true);
             NavigationPage.SetHasNavigationBar(this, false);
             Shell.SetNavBarIsVisible(this, false);
 
             // The white option replaces the gradient; only one background is applied.
-            if (setWhiteBackround)
+            if (setWhiteBackground)
             {
                 BackgroundColor = Color.White;
                 return;

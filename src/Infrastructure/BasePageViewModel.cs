@@ -102,7 +102,7 @@ namespace DALDELIO.Infrastructure
 		{
 			get
 			{
-				return (Application.Current.MainPage as NavigationPage) ?? (Application.Current.MainPage as NavigationPage);
+				return Application.Current.MainPage as NavigationPage;
 			}
 		}
 
@@ -131,7 +131,6 @@ namespace DALDELIO.Infrastructure
 
 		public virtual async Task OnPageDisappearing()
 		{
-			var routePage = IsRoutePage;
 		}
 
 		public virtual Task InitializeAsync(object navigationData)
@@ -177,12 +176,12 @@ namespace DALDELIO.Infrastructure
 				result = await func().ConfigureAwait(false);
 
 			}
-			catch (HttpExceptionHandler httpexception)
+			catch (HttpExceptionHandler httpException)
 			{
 				// HTTP errors may log the user out or show an alert, and add the status code and
 				// message to the logged properties.
-				dictProperties = await ManageHttpException(httpexception, showLoading, hideExceptionMessage, dictProperties).ConfigureAwait(false);
-				ExceptionHandler.LogException(httpexception, dictProperties);
+				dictProperties = await ManageHttpException(httpException, showLoading, hideExceptionMessage, dictProperties).ConfigureAwait(false);
+				ExceptionHandler.LogException(httpException, dictProperties);
 			}
 			catch (Exception ex)
 			{
@@ -227,10 +226,10 @@ namespace DALDELIO.Infrastructure
 				await func().ConfigureAwait(false);
 				return true;
 			}
-			catch (HttpExceptionHandler httpexception)
+			catch (HttpExceptionHandler httpException)
 			{
-				dictProperties = await ManageHttpException(httpexception, showLoading, hideExceptionMessage, dictProperties).ConfigureAwait(false);
-				ExceptionHandler.LogException(httpexception, dictProperties);
+				dictProperties = await ManageHttpException(httpException, showLoading, hideExceptionMessage, dictProperties).ConfigureAwait(false);
+				ExceptionHandler.LogException(httpException, dictProperties);
 			}
 			catch (Exception ex)
 			{
@@ -289,11 +288,11 @@ namespace DALDELIO.Infrastructure
 
 
 			}
-			catch (HttpExceptionHandler httpexception)
+			catch (HttpExceptionHandler httpException)
 			{
-				dictProperties = await ManageHttpException(httpexception, showLoading, hideExceptionMessage, dictProperties).ConfigureAwait(false);
-				ExceptionHandler.LogException(httpexception, dictProperties);
-				await failCallback(httpexception).ConfigureAwait(false);
+				dictProperties = await ManageHttpException(httpException, showLoading, hideExceptionMessage, dictProperties).ConfigureAwait(false);
+				ExceptionHandler.LogException(httpException, dictProperties);
+				await failCallback(httpException).ConfigureAwait(false);
 			}
 			catch (Exception ex)
 			{
@@ -314,7 +313,6 @@ namespace DALDELIO.Infrastructure
 		/// </summary>
 		private async Task<Dictionary<string, string>> ManageHttpException(HttpExceptionHandler ex, bool showLoading, bool hideExceptionMessage, Dictionary<string, string> dictProperties)
 		{
-			var statusCode = ex.StatusCode;
 			dictProperties.Add("StatusCode", ex.StatusCode.ToString());
 
 			// An expired session logs out and returns before any alert, even when messages are not
@@ -360,17 +358,17 @@ namespace DALDELIO.Infrastructure
 			await NavigationService.NavigateToAsync<SettingsViewModel>();
 		}
 
-		protected void UserAlert(string Title, string Message, string ok = "", string Cancel = "")
+		protected void UserAlert(string title, string message, string ok = "", string cancel = "")
 		{
 			if (string.IsNullOrEmpty(ok))
 				ok = LocalizeText.GetLocalize("OK");
 
-			dialogs.Alert(Message, Title, ok);
+			dialogs.Alert(message, title, ok);
 		}
 
-		protected void ToastSuccess(string Message, ToastPosition toastPosition = ToastPosition.Bottom)
+		protected void ToastSuccess(string message, ToastPosition toastPosition = ToastPosition.Bottom)
 		{
-			var toastConfig = new ToastConfig(Message)
+			var toastConfig = new ToastConfig(message)
 			{
 				Position = toastPosition,
 				BackgroundColor = Color.FromHex("#77A57C"),

@@ -50,24 +50,24 @@ namespace DALDELIO.Infrastructure
 
         }
 
-        public async Task PostAsync<T>(string requestUri, T Payload, bool withOutToken = false)
+        public async Task PostAsync<T>(string requestUri, T payload, bool withOutToken = false)
         {
             var client = CreateClient(withOutToken);
-            var json = JsonConvert.SerializeObject(Payload);
+            var json = JsonConvert.SerializeObject(payload);
 
             HttpContent httpContent = new StringContent(json, Encoding.UTF8, "application/json");
             // Any response body is discarded.
             await client.PostAsync(System.Uri.EscapeUriString(requestUri), httpContent).ConfigureAwait(false);
         }
-        public async Task<Z> PostAsync<Z,T>(string requestUri, T Payload, bool withOutToken = false)
+        public async Task<TResult> PostAsync<TResult, TPayload>(string requestUri, TPayload payload, bool withOutToken = false)
         {
             var client = CreateClient(withOutToken);
-            var json = JsonConvert.SerializeObject(Payload);
+            var json = JsonConvert.SerializeObject(payload);
 
             HttpContent httpContent = new StringContent(json, Encoding.UTF8, "application/json");
-            var responce = await client.PostAsync(System.Uri.EscapeUriString(requestUri), httpContent).ConfigureAwait(false);
-            var content = await responce.Content.ReadAsStringAsync();
-            return JsonConvert.DeserializeObject<Z>(content);
+            var response = await client.PostAsync(System.Uri.EscapeUriString(requestUri), httpContent).ConfigureAwait(false);
+            var content = await response.Content.ReadAsStringAsync();
+            return JsonConvert.DeserializeObject<TResult>(content);
         }
     }
 }

@@ -1,11 +1,9 @@
 using DALDELIO.Model;
-using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
 using System;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
-using Acr.UserDialogs;
 
 namespace DALDELIO.Infrastructure
 {
@@ -20,15 +18,15 @@ namespace DALDELIO.Infrastructure
 
 		protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
 		{
-			HttpResponseMessage responceMessage = await base.SendAsync(request, cancellationToken).ConfigureAwait(false);
-			if (!responceMessage.IsSuccessStatusCode)
+			HttpResponseMessage responseMessage = await base.SendAsync(request, cancellationToken).ConfigureAwait(false);
+			if (!responseMessage.IsSuccessStatusCode)
 			{
-				await ManageHttpResponceMessage(responceMessage);
+				await ManageHttpResponseMessage(responseMessage);
 			}
 			// Reached only on success, because the branch above always throws.
-			responceMessage.EnsureSuccessStatusCode();
+			responseMessage.EnsureSuccessStatusCode();
 
-			return responceMessage;
+			return responseMessage;
 		}
 
 
@@ -36,11 +34,11 @@ namespace DALDELIO.Infrastructure
 		/// A body that is not valid JSON leaves errors null; the exception is still thrown with the
 		/// status code.
 		/// </summary>
-		private async Task ManageHttpResponceMessage(HttpResponseMessage responceMessage)
+		private async Task ManageHttpResponseMessage(HttpResponseMessage responseMessage)
 		{
 
 			ErrorsRootObject errors = null;
-			var content = await responceMessage.Content.ReadAsStringAsync();
+			var content = await responseMessage.Content.ReadAsStringAsync();
 			try
 			{
 				errors = JsonConvert.DeserializeObject<ErrorsRootObject>(content);
@@ -50,7 +48,7 @@ namespace DALDELIO.Infrastructure
 			{
 			}
 			
-			throw new HttpExceptionHandler(responceMessage.StatusCode, errors);
+			throw new HttpExceptionHandler(responseMessage.StatusCode, errors);
 		}
 
 

@@ -23,9 +23,8 @@ namespace DALDELIO.Localize
             var stringResource = PreferencesExtension.GetLocalizeStrings().FirstOrDefault(f => f.resource_name == text);
             if (stringResource == null)
             {
-                ResourceManager resourcemanager = new ResourceManager(ResourceId, typeof(TranslateExtension).GetTypeInfo().Assembly);
-                var result = resourcemanager.GetString(text, CultureInfo.CurrentCulture);
-                return result;
+                ResourceManager resourceManager = new ResourceManager(ResourceId, typeof(TranslateExtension).GetTypeInfo().Assembly);
+                return resourceManager.GetString(text, CultureInfo.CurrentCulture);
             }
             return stringResource.resource_value;
         }
@@ -54,10 +53,8 @@ namespace DALDELIO.Localize
 
             // Second lookup that only runs if the first returned null or empty; it can still
             // return null.
-            ResourceManager resourcemanager = new ResourceManager(ResourceId, typeof(TranslateExtension).GetTypeInfo().Assembly);
-            var result = resourcemanager.GetString(Text, CultureInfo.CurrentCulture);
-
-            return result;
+            ResourceManager resourceManager = new ResourceManager(ResourceId, typeof(TranslateExtension).GetTypeInfo().Assembly);
+            return resourceManager.GetString(Text, CultureInfo.CurrentCulture);
         }
     }
 }

@@ -29,11 +29,11 @@ namespace DALDELIO.Model
                 return errorMessages;
             }
 
-            foreach (JProperty pp in properties)
+            foreach (JProperty property in properties)
             {
                 // Each property value must be a JSON array; a plain string value makes this cast
                 // throw.
-                JArray jsonErrors = (JArray)pp.Value;
+                JArray jsonErrors = (JArray)property.Value;
 
                 for (int i = 0; i < jsonErrors.Count; i++)
                 {

@@ -12,34 +12,34 @@ namespace DALDELIO.Services
     public class CatalogService : HttpClientProxy, ICatalogService
     {
 
-        public CatalogService(System.Net.Http.HttpClient httpClientFactory) : base(httpClientFactory)
+        public CatalogService(System.Net.Http.HttpClient httpClient) : base(httpClient)
         {
         }
 
-        public async Task<List<CategoryDto>> GetCategories(int StoreId)
+        public async Task<List<CategoryDto>> GetCategories(int storeId)
         {
             return await GetAsync<List<CategoryDto>>(
-                $"/api/catalog/catalogroot?storeId={StoreId}")
+                $"/api/catalog/catalogroot?storeId={storeId}")
                 .ConfigureAwait(false);
         }
 
-        public async Task<DashboardDto> GetDashboard(int StoreId)
+        public async Task<DashboardDto> GetDashboard(int storeId)
         {
             return await GetAsync<DashboardDto>(
-                $"/api/catalog/dashboard?storeId={StoreId}")
+                $"/api/catalog/dashboard?storeId={storeId}")
                 .ConfigureAwait(false);
         }
 
         /// <summary>
         /// Snap offers come back as a single page of at most 100 items.
         /// </summary>
-        public async Task<List<ProductDto>> GetSnapOffers(int StoreId, int snapOfferCategory, bool isAdmin, int customerId)
+        public async Task<List<ProductDto>> GetSnapOffers(int storeId, int snapOfferCategory, bool isAdmin, int customerId)
         {
             var productParameters = new ProductParametersDto
             {
                 SnapOffers = true,
                 PageSize = 100,
-                StoreId = StoreId,
+                StoreId = storeId,
                 CustomerId = customerId
             };
 
@@ -63,12 +63,12 @@ namespace DALDELIO.Services
         /// The product id is sent as search keywords. The first match is returned, or null when
         /// nothing is left after the availability filter.
         /// </summary>
-        public async Task<ProductDto> GetProduct(string productId, int StoreId, bool isAdmin, int customerId)
+        public async Task<ProductDto> GetProduct(string productId, int storeId, bool isAdmin, int customerId)
         {
             var productParameters = new ProductParametersDto
             {
                 Keywords = productId,
-                StoreId = StoreId,
+                StoreId = storeId,
                 CustomerId = customerId
             };
 
@@ -78,20 +78,20 @@ namespace DALDELIO.Services
         }
 
         /// <summary>
-        /// NotSendIds is passed to the server unchanged as NotSentIds, and SendData is sent as
+        /// notSentIds is passed to the server unchanged as NotSentIds, and sendDate is sent as
         /// SendDateUtc.
         /// </summary>
-        public async Task<List<NotificationsDto>> GetNotifications(int roleId, int StoreId, DateTime SendData, string NotSendIds)
+        public async Task<List<NotificationsDto>> GetNotifications(int roleId, int storeId, DateTime sendDate, string notSentIds)
         {
-            var productParameters = new NotificationParametersDto
+            var notificationParameters = new NotificationParametersDto
             {
                 RoleId = roleId,
-                StoreId = StoreId,
-                SendDateUtc = SendData,
-                NotSentIds = NotSendIds
+                StoreId = storeId,
+                SendDateUtc = sendDate,
+                NotSentIds = notSentIds
             };
             return await PostAsync<List<NotificationsDto>, NotificationParametersDto>
-                ("/api/catalog/searchnotifications",productParameters)
+                ("/api/catalog/searchnotifications", notificationParameters)
                 .ConfigureAwait(false);
 
             

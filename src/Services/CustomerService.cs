@@ -10,7 +10,7 @@ namespace DALDELIO.Services
 {
     public class CustomerService : HttpClientProxy, ICustomerService
     {
-        public CustomerService(HttpClient httpClientFactory) : base(httpClientFactory)
+        public CustomerService(HttpClient httpClient) : base(httpClient)
         {
         }
 

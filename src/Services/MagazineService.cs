@@ -16,30 +16,30 @@ namespace DALDELIO.Services
     /// </summary>
     public class MagazineService : HttpClientProxy, IMagazineService
     {
-        public MagazineService(System.Net.Http.HttpClient httpClientFactory) : base(httpClientFactory)
+        public MagazineService(System.Net.Http.HttpClient httpClient) : base(httpClient)
         {
         }
 
-        public async Task<List<MagazineDto>> GetAllMagazines(int StoreId)
+        public async Task<List<MagazineDto>> GetAllMagazines(int storeId)
         {
-            return await GetAsync<List<MagazineDto>>($"/api/magazines/getallmagazines?storeId={StoreId}")
+            return await GetAsync<List<MagazineDto>>($"/api/magazines/getallmagazines?storeId={storeId}")
                 .ConfigureAwait(false);
         }
         /// <summary>
         /// Returns the magazine's pages for the given customer and store.
         /// </summary>
-        public async Task<List<MagazineTemplatesPagesDto>> GetMagazine(int magazineId, int cutomerId, int storeId)
+        public async Task<List<MagazineTemplatesPagesDto>> GetMagazine(int magazineId, int customerId, int storeId)
         {
-            return await GetAsync<List<MagazineTemplatesPagesDto>>($"/api/magazines/getpages?magazineId={magazineId}&customerId={cutomerId}&storeId={storeId}")
+            return await GetAsync<List<MagazineTemplatesPagesDto>>($"/api/magazines/getpages?magazineId={magazineId}&customerId={customerId}&storeId={storeId}")
                 .ConfigureAwait(false);
         }
 
         /// <summary>
         /// Takes the same magazine, customer and store parameters as GetMagazine.
         /// </summary>
-        public async Task<List<MagazineProductDto>> GetProducts(int magazineId, int cutomerId, int storeId)
+        public async Task<List<MagazineProductDto>> GetProducts(int magazineId, int customerId, int storeId)
         {
-            return await GetAsync<List<MagazineProductDto>>($"/api/magazines/getproducts?magazineId={magazineId}&customerId={cutomerId}&storeId={storeId}")
+            return await GetAsync<List<MagazineProductDto>>($"/api/magazines/getproducts?magazineId={magazineId}&customerId={customerId}&storeId={storeId}")
                 .ConfigureAwait(false);
         }
 

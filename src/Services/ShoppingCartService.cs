@@ -15,9 +15,9 @@ namespace DALDELIO.Services
         #region Constructors
 
         // <summary>Initializes a new instance of the <see cref="T:Infrastructure.ShoppingCartService"/> class.</summary>
-        // <param name="httpClientFactory">Http client.</param>
-        public ShoppingCartService(HttpClient httpClientFactory)
-            : base(httpClientFactory)
+        // <param name="httpClient">Http client.</param>
+        public ShoppingCartService(HttpClient httpClient)
+            : base(httpClient)
         {
         }
         #endregion

@@ -35,7 +35,7 @@ namespace DALDELIO.Tests
         {
             LogIn();
             var account = SecureStorageExtension.GetAccount();
-            account.ExpriresOnDate = DateTime.Now.AddMinutes(-1);
+            account.ExpiresOnDate = DateTime.Now.AddMinutes(-1);
             SecureStorageExtension.SetAccount(account).GetAwaiter().GetResult();
             Launch();
             On<LoginViem>();

@@ -168,9 +168,9 @@ namespace DALDELIO.Model.Magazine
         }
 
         [JsonIgnore]
-        public bool IsComponentVisisble { 
+        public bool IsComponentVisible { 
             get {
-                return this.GetIsComponentVisisble();
+                return this.GetIsComponentVisible();
             }
         }
 
@@ -179,7 +179,7 @@ namespace DALDELIO.Model.Magazine
         /// ids (3, 5, 6, 7, 12) only with an ImageUrl, product id 4 only when ProductId is not 0;
         /// any other id, including 13, is always visible.
         /// </summary>
-        public bool GetIsComponentVisisble()
+        public bool GetIsComponentVisible()
         {
             if (this.ComponentId == 1 || this.ComponentId == 2
                 || this.ComponentId == 8 || this.ComponentId == 9 || this.ComponentId == 10 || this.ComponentId == 11)

@@ -79,7 +79,7 @@ namespace DALDELIO.Model.Magazine
         /// 7 and position 1 gives Id 12. The index is only bounded from above, so callers keep it
         /// at zero or more.
         /// </summary>
-        Component GetComponentbyOrder(List<Component> components, int displayOrder)
+        Component GetComponentByOrder(List<Component> components, int displayOrder)
         {
             Component output = null;
             if (components.Count > displayOrder)
@@ -102,7 +102,7 @@ namespace DALDELIO.Model.Magazine
             string title = "";
             // When the page has several title components, only the first one in server order is
             // used, and the rest are ignored.
-            var titleComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault<Component>();
+            var titleComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault();
             if (titleComponent != null)
             {
                 // ToString is called on the converted value, so a component that converts to null
@@ -112,46 +112,46 @@ namespace DALDELIO.Model.Magazine
 
             // Images and texts are ranked by Id, not by server order, so the first image slot gets
             // the lowest image Id no matter where it sits in the array.
-            List<Component> SimpleImageComponents = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList<Component>();
-            List<Component> SimpleTextComponents = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList<Component>();
+            List<Component> SimpleImageComponents = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList();
+            List<Component> SimpleTextComponents = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList();
 
             string simpleImage1 = "";
-            var simpleImage1Component = GetComponentbyOrder(SimpleImageComponents, 0);
+            var simpleImage1Component = GetComponentByOrder(SimpleImageComponents, 0);
             if (simpleImage1Component != null)
             {
                 simpleImage1 = simpleImage1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string textLines2 = "";
-            var textLines2Component = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.TextLines2).FirstOrDefault<Component>();
+            var textLines2Component = Components.Where(w => w.ComponentIdEnum == ComponentEnum.TextLines2).FirstOrDefault();
             if (textLines2Component != null)
             {
                 textLines2 = textLines2Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText1 = "";
-            var simpleText1Component = GetComponentbyOrder(SimpleTextComponents, 0);
+            var simpleText1Component = GetComponentByOrder(SimpleTextComponents, 0);
             if (simpleText1Component != null)
             {
                 simpleText1 = simpleText1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string textBrackets = "";
-            var textBracketsComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.TextBrackets).FirstOrDefault<Component>();
+            var textBracketsComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.TextBrackets).FirstOrDefault();
             if (textBracketsComponent != null)
             {
                 textBrackets = textBracketsComponent.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage2 = "";
-            var simpleImage2Component = GetComponentbyOrder(SimpleImageComponents, 1);
+            var simpleImage2Component = GetComponentByOrder(SimpleImageComponents, 1);
             if (simpleImage2Component != null)
             {
                 simpleImage2 = simpleImage2Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText2 = "";
-            var simpleText2Component = GetComponentbyOrder(SimpleTextComponents, 1);
+            var simpleText2Component = GetComponentByOrder(SimpleTextComponents, 1);
             if (simpleText2Component != null)
             {
                 simpleText2 = simpleText2Component.ConvertToObject(wishListCart).ToString();
@@ -160,7 +160,7 @@ namespace DALDELIO.Model.Magazine
             // Only the first product component in server order is used. The cast throws
             // InvalidCastException if the conversion returns anything other than a ProductModel.
             ProductModel Product = null;
-            Component productComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault<Component>();
+            Component productComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault();
             if (productComponent != null)
             {
                 Product = (ProductModel)productComponent.ConvertToObject(wishListCart);
@@ -193,53 +193,53 @@ namespace DALDELIO.Model.Magazine
 
             // The Id ranking decides which text goes into which of the three slots. Reordering the
             // Ids on the server moves the texts between slots.
-            List<Component> SimpleImageComponents = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList<Component>();
-            List<Component> SimpleTextComponents = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList<Component>();
+            List<Component> SimpleImageComponents = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList();
+            List<Component> SimpleTextComponents = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList();
 
             string title = "";
-            var titleComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault<Component>();
+            var titleComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault();
             if (titleComponent != null)
             {
                 title = titleComponent.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText1 = "";
-            var simpleText1Component = GetComponentbyOrder(SimpleTextComponents,0);
+            var simpleText1Component = GetComponentByOrder(SimpleTextComponents,0);
             if (simpleText1Component != null)
             {
                 simpleText1 = simpleText1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage1 = "";
-            var simpleImage1Component = GetComponentbyOrder(SimpleImageComponents, 0);
+            var simpleImage1Component = GetComponentByOrder(SimpleImageComponents, 0);
             if (simpleImage1Component != null)
             {
                 simpleImage1 = simpleImage1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText2 = "";
-            var simpleText2Component = GetComponentbyOrder(SimpleTextComponents, 1);
+            var simpleText2Component = GetComponentByOrder(SimpleTextComponents, 1);
             if (simpleText2Component != null)
             {
                 simpleText2 = simpleText2Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage2 = "";
-            var simpleImage2Component = GetComponentbyOrder(SimpleImageComponents, 1);
+            var simpleImage2Component = GetComponentByOrder(SimpleImageComponents, 1);
             if (simpleImage2Component != null)
             {
                 simpleImage2 = simpleImage2Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText3 = "";
-            var simpleText3Component = GetComponentbyOrder(SimpleTextComponents, 2);
+            var simpleText3Component = GetComponentByOrder(SimpleTextComponents, 2);
             if (simpleText3Component != null)
             {
                 simpleText3 = simpleText3Component.ConvertToObject(wishListCart).ToString();
             }
 
             ProductModel Product = null;
-            Component productComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault<Component>();
+            Component productComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault();
             if (productComponent != null)
             {
                 Product = (ProductModel)productComponent.ConvertToObject(wishListCart);
@@ -268,42 +268,42 @@ namespace DALDELIO.Model.Magazine
             if (TemplateId != 3)
                 return null;
 
-            List<Component> SimpleImageComponents = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList<Component>();
-            List<Component> SimpleTextComponents = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList<Component>();
+            List<Component> SimpleImageComponents = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList();
+            List<Component> SimpleTextComponents = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList();
             // Products are ranked by Id here, unlike layouts 1 and 2, which take the first product
             // in server order.
-            List<Component> ProductComponents = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Product).OrderBy(o => o.Id).ToList<Component>();
+            List<Component> ProductComponents = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Product).OrderBy(o => o.Id).ToList();
 
             string title = "";
-            var titleComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault<Component>();
+            var titleComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault();
             if (titleComponent != null)
             {
                 title = titleComponent.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage1 = "";
-            var simpleImage1Component = GetComponentbyOrder(SimpleImageComponents, 0);
+            var simpleImage1Component = GetComponentByOrder(SimpleImageComponents, 0);
             if (simpleImage1Component != null)
             {
                 simpleImage1 = simpleImage1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText1 = "";
-            var simpleText1Component = GetComponentbyOrder(SimpleTextComponents, 0);
+            var simpleText1Component = GetComponentByOrder(SimpleTextComponents, 0);
             if (simpleText1Component != null)
             {
                 simpleText1 = simpleText1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage2 = "";
-            var simpleImage2Component = GetComponentbyOrder(SimpleImageComponents, 1);
+            var simpleImage2Component = GetComponentByOrder(SimpleImageComponents, 1);
             if (simpleImage2Component != null)
             {
                 simpleImage2 = simpleImage2Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText2 = "";
-            var simpleText2Component = GetComponentbyOrder(SimpleTextComponents, 1);
+            var simpleText2Component = GetComponentByOrder(SimpleTextComponents, 1);
             if (simpleText2Component != null)
             {
                 simpleText2 = simpleText2Component.ConvertToObject(wishListCart).ToString();
@@ -311,35 +311,35 @@ namespace DALDELIO.Model.Magazine
 
             // Stays null when the page has no product components.
             ProductModel Product1 = null;
-            var ProductComponent1 = GetComponentbyOrder(ProductComponents, 0);
+            var ProductComponent1 = GetComponentByOrder(ProductComponents, 0);
             if (ProductComponent1 != null)
             {
                 Product1 = (ProductModel)ProductComponent1.ConvertToObject(wishListCart);
             }
 
             string simpleImage3 = "";
-            var simpleImage3Component = GetComponentbyOrder(SimpleImageComponents, 2);
+            var simpleImage3Component = GetComponentByOrder(SimpleImageComponents, 2);
             if (simpleImage3Component != null)
             {
                 simpleImage3 = simpleImage3Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText3 = "";
-            var simpleText3Component = GetComponentbyOrder(SimpleTextComponents, 2);
+            var simpleText3Component = GetComponentByOrder(SimpleTextComponents, 2);
             if (simpleText3Component != null)
             {
                 simpleText3 = simpleText3Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage4 = "";
-            var simpleImage4Component = GetComponentbyOrder(SimpleImageComponents, 3);
+            var simpleImage4Component = GetComponentByOrder(SimpleImageComponents, 3);
             if (simpleImage4Component != null)
             {
                 simpleImage4 = simpleImage4Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText4 = "";
-            var simpleText4Component = GetComponentbyOrder(SimpleTextComponents, 3);
+            var simpleText4Component = GetComponentByOrder(SimpleTextComponents, 3);
             if (simpleText4Component != null)
             {
                 simpleText4 = simpleText4Component.ConvertToObject(wishListCart).ToString();
@@ -348,7 +348,7 @@ namespace DALDELIO.Model.Magazine
             // Stays null when the page has fewer than two product components. Any third or later
             // product is ignored.
             ProductModel Product2 = null;
-            var ProductComponent2 = GetComponentbyOrder(ProductComponents, 1);
+            var ProductComponent2 = GetComponentByOrder(ProductComponents, 1);
             if (ProductComponent2 != null)
             {
                 Product2 = (ProductModel)ProductComponent2.ConvertToObject(wishListCart);
@@ -381,68 +381,68 @@ namespace DALDELIO.Model.Magazine
             if (TemplateId != 4)
                 return null;
 
-            List<Component> SimpleImageComponents = Components.Where<Component>(w =>w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList<Component>();
-            List<Component> SimpleTextComponents = Components.Where<Component>(w=> w.ComponentIdEnum == ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList<Component>();
-            List<Component> ProductComponents = Components.Where<Component>(w=> w.ComponentIdEnum == ComponentEnum.Product).OrderBy(o => o.Id).ToList<Component>();
+            List<Component> SimpleImageComponents = Components.Where(w =>w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList();
+            List<Component> SimpleTextComponents = Components.Where(w=> w.ComponentIdEnum == ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList();
+            List<Component> ProductComponents = Components.Where(w=> w.ComponentIdEnum == ComponentEnum.Product).OrderBy(o => o.Id).ToList();
 
             string title = "";
-            var titleComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault<Component>();
+            var titleComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault();
             if (titleComponent != null)
             {
                 title = titleComponent.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage1="";
-            var simpleImage1Component = GetComponentbyOrder(SimpleImageComponents, 0);
+            var simpleImage1Component = GetComponentByOrder(SimpleImageComponents, 0);
             if (simpleImage1Component != null)
             {
                 simpleImage1 = simpleImage1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText1 = "";
-            var simpleText1Component = GetComponentbyOrder(SimpleTextComponents, 0);
+            var simpleText1Component = GetComponentByOrder(SimpleTextComponents, 0);
             if (simpleText1Component != null)
             {
                 simpleText1 = simpleText1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage2 = "";
-            var simpleImage2Component = GetComponentbyOrder(SimpleImageComponents, 1);
+            var simpleImage2Component = GetComponentByOrder(SimpleImageComponents, 1);
             if (simpleImage2Component != null)
             {
                 simpleImage2 = simpleImage2Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText2 = "";
-            var simpleText2Component = GetComponentbyOrder(SimpleTextComponents, 1);
+            var simpleText2Component = GetComponentByOrder(SimpleTextComponents, 1);
             if (simpleText2Component != null)
             {
                 simpleText2 = simpleText2Component.ConvertToObject(wishListCart).ToString();
             }
 
             ProductModel Product1=null;
-            var ProductComponent1 = GetComponentbyOrder(ProductComponents, 0);
+            var ProductComponent1 = GetComponentByOrder(ProductComponents, 0);
             if (ProductComponent1 != null)
             {
                 Product1 = (ProductModel)ProductComponent1.ConvertToObject(wishListCart);
             }
 
             string simpleImage3 = "";
-            var simpleImage3Component = GetComponentbyOrder(SimpleImageComponents, 2);
+            var simpleImage3Component = GetComponentByOrder(SimpleImageComponents, 2);
             if (simpleImage3Component != null)
             {
                 simpleImage3 = simpleImage3Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText3 = "";
-            var simpleText3Component = GetComponentbyOrder(SimpleTextComponents, 2);
+            var simpleText3Component = GetComponentByOrder(SimpleTextComponents, 2);
             if (simpleText3Component != null)
             {
                 simpleText3 = simpleText3Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText4 = "";
-            var simpleText4Component = GetComponentbyOrder(SimpleTextComponents, 3);
+            var simpleText4Component = GetComponentByOrder(SimpleTextComponents, 3);
             if (simpleText4Component != null)
             {
                 simpleText4 = simpleText4Component.ConvertToObject(wishListCart).ToString();
@@ -450,7 +450,7 @@ namespace DALDELIO.Model.Magazine
 
             // The second-lowest product Id goes to Product2.
             ProductModel Product2 = null;
-            var ProductComponent2 = GetComponentbyOrder(ProductComponents, 1);
+            var ProductComponent2 = GetComponentByOrder(ProductComponents, 1);
             if (ProductComponent2 != null)
             {
                 Product2 = (ProductModel)ProductComponent2.ConvertToObject(wishListCart);
@@ -481,26 +481,26 @@ namespace DALDELIO.Model.Magazine
             if (TemplateId != 5)
                 return null;
 
-            List<Component> SimpleImageComponents = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList<Component>();
-            List<Component> SimpleTextComponents = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList<Component>();
-            List<Component> ProductComponents = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Product).OrderBy(o => o.Id).ToList<Component>();
+            List<Component> SimpleImageComponents = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList();
+            List<Component> SimpleTextComponents = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList();
+            List<Component> ProductComponents = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Product).OrderBy(o => o.Id).ToList();
 
             string title = "";
-            var titleComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault<Component>();
+            var titleComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault();
             if (titleComponent != null)
             {
                 title = titleComponent.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText1 = "";
-            var simpleText1Component = GetComponentbyOrder(SimpleTextComponents, 0);
+            var simpleText1Component = GetComponentByOrder(SimpleTextComponents, 0);
             if (simpleText1Component != null)
             {
                 simpleText1 = simpleText1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage1 = "";
-            var simpleImage1Component = GetComponentbyOrder(SimpleImageComponents, 0);
+            var simpleImage1Component = GetComponentByOrder(SimpleImageComponents, 0);
             if (simpleImage1Component != null)
             {
                 simpleImage1 = simpleImage1Component.ConvertToObject(wishListCart).ToString();
@@ -510,14 +510,14 @@ namespace DALDELIO.Model.Magazine
             string simpleImage2 = "";
 
             string simpleText2 = "";
-            var simpleText2Component = GetComponentbyOrder(SimpleTextComponents, 1);
+            var simpleText2Component = GetComponentByOrder(SimpleTextComponents, 1);
             if (simpleText2Component != null)
             {
                 simpleText2 = simpleText2Component.ConvertToObject(wishListCart).ToString();
             }
 
             ProductModel Product1 = null;
-            var ProductComponent1 = GetComponentbyOrder(ProductComponents, 0);
+            var ProductComponent1 = GetComponentByOrder(ProductComponents, 0);
             if (ProductComponent1 != null)
             {
                 Product1 = (ProductModel)ProductComponent1.ConvertToObject(wishListCart);
@@ -526,21 +526,21 @@ namespace DALDELIO.Model.Magazine
             // The second image by Id goes into SimpleImage3, not SimpleImage2. Images fill slots
             // 1, 3 and 4 from ranks 0, 1 and 2.
             string simpleImage3 = "";
-            var simpleImage3Component = GetComponentbyOrder(SimpleImageComponents, 1);
+            var simpleImage3Component = GetComponentByOrder(SimpleImageComponents, 1);
             if (simpleImage3Component != null)
             {
                 simpleImage3 = simpleImage3Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText3 = "";
-            var simpleText3Component = GetComponentbyOrder(SimpleTextComponents, 2);
+            var simpleText3Component = GetComponentByOrder(SimpleTextComponents, 2);
             if (simpleText3Component != null)
             {
                 simpleText3 = simpleText3Component.ConvertToObject(wishListCart).ToString();
             }
 
             ProductModel Product2 = null;
-            var ProductComponent2 = GetComponentbyOrder(ProductComponents, 1);
+            var ProductComponent2 = GetComponentByOrder(ProductComponents, 1);
             if (ProductComponent2 != null)
             {
                 Product2 = (ProductModel)ProductComponent2.ConvertToObject(wishListCart);
@@ -548,7 +548,7 @@ namespace DALDELIO.Model.Magazine
 
             // The third image by Id goes into SimpleImage4.
             string simpleImage4 = "";
-            var simpleImage4Component = GetComponentbyOrder(SimpleImageComponents, 2);
+            var simpleImage4Component = GetComponentByOrder(SimpleImageComponents, 2);
             if (simpleImage4Component != null)
             {
                 simpleImage4 = simpleImage4Component.ConvertToObject(wishListCart).ToString();
@@ -557,7 +557,7 @@ namespace DALDELIO.Model.Magazine
             string simpleImage5 = "";
 
             string simpleText4 = "";
-            var simpleText4Component = GetComponentbyOrder(SimpleTextComponents, 3);
+            var simpleText4Component = GetComponentByOrder(SimpleTextComponents, 3);
             if (simpleText4Component != null)
             {
                 simpleText4 = simpleText4Component.ConvertToObject(wishListCart).ToString();
@@ -566,7 +566,7 @@ namespace DALDELIO.Model.Magazine
             // The third-lowest product Id goes to Product3. Any fourth or later product is
             // ignored.
             ProductModel Product3 = null;
-            var ProductComponent3 = GetComponentbyOrder(ProductComponents, 2);
+            var ProductComponent3 = GetComponentByOrder(ProductComponents, 2);
             if (ProductComponent3 != null)
             {
                 Product3 = (ProductModel)ProductComponent3.ConvertToObject(wishListCart);
@@ -601,17 +601,17 @@ namespace DALDELIO.Model.Magazine
             if (TemplateId != 6)
                 return null;
 
-            List<Component> SimpleTextComponents = Components.Where<Component>(w=> w.ComponentIdEnum == ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList<Component>();
+            List<Component> SimpleTextComponents = Components.Where(w=> w.ComponentIdEnum == ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList();
 
             string title = "";
-            var titleComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault<Component>();
+            var titleComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault();
             if (titleComponent != null)
             {
                 title = titleComponent.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText1 = "";
-            var simpleText1Component = GetComponentbyOrder(SimpleTextComponents, 0);
+            var simpleText1Component = GetComponentByOrder(SimpleTextComponents, 0);
             if (simpleText1Component != null)
             {
                 simpleText1 = simpleText1Component.ConvertToObject(wishListCart).ToString();
@@ -620,7 +620,7 @@ namespace DALDELIO.Model.Magazine
             // Starts from an empty ImageTextComponent, so its colour, image and text can be copied
             // below without a null check when the page has no ImageText1.
             ImageTextComponent ImageText1 = new ImageTextComponent();
-            Component imageText1Component = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.ImageText1).FirstOrDefault<Component>();
+            Component imageText1Component = Components.Where(w => w.ComponentIdEnum == ComponentEnum.ImageText1).FirstOrDefault();
             if (imageText1Component!=null)
             {
                 // The cast throws InvalidCastException if the conversion returns anything other
@@ -632,21 +632,21 @@ namespace DALDELIO.Model.Magazine
             string simpleImage1 = "";
             // The image here is the first one in server order, not the lowest Id, because this
             // layout has only one image slot.
-            Component simpleImage1Component = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).FirstOrDefault<Component>();
+            Component simpleImage1Component = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).FirstOrDefault();
             if (simpleImage1Component != null)
             {
                 simpleImage1 = simpleImage1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText2 = "";
-            var simpleText2Component = GetComponentbyOrder(SimpleTextComponents, 1);
+            var simpleText2Component = GetComponentByOrder(SimpleTextComponents, 1);
             if (simpleText2Component != null)
             {
                 simpleText2 = simpleText2Component.ConvertToObject(wishListCart).ToString();
             }
 
             ProductModel Product1 = null;
-            Component productComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault<Component>();
+            Component productComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault();
             if (productComponent != null)
             {
                 Product1 = (ProductModel)productComponent.ConvertToObject(wishListCart);
@@ -676,17 +676,17 @@ namespace DALDELIO.Model.Magazine
             if (TemplateId != 7)
                 return null;
 
-            List<Component> SimpleTextComponents = Components.Where<Component>(w=>w.ComponentIdEnum== ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList<Component>();
+            List<Component> SimpleTextComponents = Components.Where(w=>w.ComponentIdEnum== ComponentEnum.SimpleText).OrderBy(o => o.Id).ToList();
 
             string title = "";
-            var titleComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault<Component>();
+            var titleComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault();
             if (titleComponent != null)
             {
                 title = titleComponent.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText1 = "";
-            var simpleText1Component = GetComponentbyOrder(SimpleTextComponents, 0);
+            var simpleText1Component = GetComponentByOrder(SimpleTextComponents, 0);
             if (simpleText1Component != null)
             {
                 simpleText1 = simpleText1Component.ConvertToObject(wishListCart).ToString();
@@ -695,28 +695,28 @@ namespace DALDELIO.Model.Magazine
             // Starts empty for the same reason as in layout 6, so its three fields can be read
             // when the page lacks ImageText4.
             ImageTextComponent ImageText4 = new ImageTextComponent();
-            Component imageText4Component = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.ImageText4).FirstOrDefault<Component>();
+            Component imageText4Component = Components.Where(w => w.ComponentIdEnum == ComponentEnum.ImageText4).FirstOrDefault();
             if (imageText4Component != null)
             {
                 ImageText4 = (ImageTextComponent)imageText4Component.ConvertToObject(wishListCart);
             }
 
             string simpleImage1 = "";
-            Component simpleImage1Component = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).FirstOrDefault<Component>();
+            Component simpleImage1Component = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).FirstOrDefault();
             if (simpleImage1Component != null)
             {
                 simpleImage1 = simpleImage1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleText2 = "";
-            var simpleText2Component = GetComponentbyOrder(SimpleTextComponents, 1);
+            var simpleText2Component = GetComponentByOrder(SimpleTextComponents, 1);
             if (simpleText2Component != null)
             {
                 simpleText2 = simpleText2Component.ConvertToObject(wishListCart).ToString();
             }
 
             ProductModel Product1 = null;
-            Component productComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault<Component>();
+            Component productComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault();
             if (productComponent != null)
             {
                 Product1 = (ProductModel)productComponent.ConvertToObject(wishListCart);
@@ -746,10 +746,10 @@ namespace DALDELIO.Model.Magazine
             if (TemplateId != 8)
                 return null;
 
-            List<Component> SimpleImageComponents = Components.Where<Component>(w=> w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList<Component>();
+            List<Component> SimpleImageComponents = Components.Where(w=> w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList();
 
             string title = "";
-            var titleComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault<Component>();
+            var titleComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault();
             if (titleComponent != null)
             {
                 title = titleComponent.ConvertToObject(wishListCart).ToString();
@@ -757,14 +757,14 @@ namespace DALDELIO.Model.Magazine
             // Only the image and text of this block are passed on. Its background colour is not
             // used by this layout.
             ImageTextComponent ImageText5 = new ImageTextComponent();
-            Component imageText5Component = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.ImageText5).FirstOrDefault<Component>();
+            Component imageText5Component = Components.Where(w => w.ComponentIdEnum == ComponentEnum.ImageText5).FirstOrDefault();
             if (imageText5Component != null)
             {
                 ImageText5 = (ImageTextComponent)imageText5Component.ConvertToObject(wishListCart);
             }
 
             string simpleImage1 = "";
-            var simpleImage1Component = GetComponentbyOrder(SimpleImageComponents, 0);
+            var simpleImage1Component = GetComponentByOrder(SimpleImageComponents, 0);
             if (simpleImage1Component != null)
             {
                 simpleImage1 = simpleImage1Component.ConvertToObject(wishListCart).ToString();
@@ -772,21 +772,21 @@ namespace DALDELIO.Model.Magazine
 
             string simpleText1 = "";
             // The single text slot takes the first simple text in server order, not the lowest Id.
-            Component simpleText1Component = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleText).FirstOrDefault<Component>();
+            Component simpleText1Component = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleText).FirstOrDefault();
             if (simpleText1Component != null)
             {
                 simpleText1 = simpleText1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage2 = "";
-            var simpleImage2Component = GetComponentbyOrder(SimpleImageComponents, 1);
+            var simpleImage2Component = GetComponentByOrder(SimpleImageComponents, 1);
             if (simpleImage2Component != null)
             {
                 simpleImage2 = simpleImage2Component.ConvertToObject(wishListCart).ToString();
             }
 
             ProductModel Product = null;
-            Component productComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault<Component>();
+            Component productComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault();
             if (productComponent != null)
             {
                 Product = (ProductModel)productComponent.ConvertToObject(wishListCart);
@@ -815,18 +815,18 @@ namespace DALDELIO.Model.Magazine
             if (TemplateId != 9)
                 return null;
 
-            List<Component> SimpleImageComponents = Components.Where<Component>(w=> w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList<Component>();
+            List<Component> SimpleImageComponents = Components.Where(w=> w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList();
 
 
             string title = "";
-            var titleComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault<Component>();
+            var titleComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault();
             if (titleComponent != null)
             {
                 title = titleComponent.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage1 = "";
-            var simpleImage1Component = GetComponentbyOrder(SimpleImageComponents, 0);
+            var simpleImage1Component = GetComponentByOrder(SimpleImageComponents, 0);
             if (simpleImage1Component != null)
             {
                 simpleImage1 = simpleImage1Component.ConvertToObject(wishListCart).ToString();
@@ -835,28 +835,28 @@ namespace DALDELIO.Model.Magazine
             string simpleText1 = "";
             // With only one text slot, the first simple text in server order is used, and later
             // ones are ignored.
-            Component simpleText1Component = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleText).FirstOrDefault<Component>();
+            Component simpleText1Component = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleText).FirstOrDefault();
             if (simpleText1Component != null)
             {
                 simpleText1 = simpleText1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage2 = "";
-            var simpleImage2Component = GetComponentbyOrder(SimpleImageComponents, 1);
+            var simpleImage2Component = GetComponentByOrder(SimpleImageComponents, 1);
             if (simpleImage2Component != null)
             {
                 simpleImage2 = simpleImage2Component.ConvertToObject(wishListCart).ToString();
             }
 
             string textLines1 = "";
-            Component textLines1Component = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.TextLines1).FirstOrDefault<Component>();
+            Component textLines1Component = Components.Where(w => w.ComponentIdEnum == ComponentEnum.TextLines1).FirstOrDefault();
             if (textLines1Component != null)
             {
                 textLines1 = textLines1Component.ConvertToObject(wishListCart).ToString();
             }
 
             ProductModel Product = null;
-            Component productComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault<Component>();
+            Component productComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault();
             if (productComponent != null)
             {
                 Product = (ProductModel)productComponent.ConvertToObject(wishListCart);
@@ -884,18 +884,18 @@ namespace DALDELIO.Model.Magazine
             if (TemplateId != 10)
                 return null;
 
-            List<Component> SimpleImageComponents = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList<Component>();
+            List<Component> SimpleImageComponents = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleImage).OrderBy(o => o.Id).ToList();
 
 
             string title = "";
-            var titleComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault<Component>();
+            var titleComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Title).FirstOrDefault();
             if (titleComponent != null)
             {
                 title = titleComponent.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage1 = "";
-            var simpleImage1Component = GetComponentbyOrder(SimpleImageComponents, 0);
+            var simpleImage1Component = GetComponentByOrder(SimpleImageComponents, 0);
             if (simpleImage1Component != null)
             {
                 simpleImage1 = simpleImage1Component.ConvertToObject(wishListCart).ToString();
@@ -903,28 +903,28 @@ namespace DALDELIO.Model.Magazine
 
             string simpleText1 = "";
             // The first simple text in server order fills the only text slot.
-            Component simpleText1Component = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.SimpleText).FirstOrDefault<Component>();
+            Component simpleText1Component = Components.Where(w => w.ComponentIdEnum == ComponentEnum.SimpleText).FirstOrDefault();
             if (simpleText1Component != null)
             {
                 simpleText1 = simpleText1Component.ConvertToObject(wishListCart).ToString();
             }
 
             string textLines3 = "";
-            Component textLines3Component = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.TextLines3).FirstOrDefault<Component>();
+            Component textLines3Component = Components.Where(w => w.ComponentIdEnum == ComponentEnum.TextLines3).FirstOrDefault();
             if (textLines3Component != null)
             {
                 textLines3 = textLines3Component.ConvertToObject(wishListCart).ToString();
             }
 
             string simpleImage2 = "";
-            var simpleImage2Component = GetComponentbyOrder(SimpleImageComponents, 1);
+            var simpleImage2Component = GetComponentByOrder(SimpleImageComponents, 1);
             if (simpleImage2Component != null)
             {
                 simpleImage2 = simpleImage2Component.ConvertToObject(wishListCart).ToString();
             }
 
             ProductModel Product = null;
-            Component productComponent = Components.Where<Component>(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault<Component>();
+            Component productComponent = Components.Where(w => w.ComponentIdEnum == ComponentEnum.Product).FirstOrDefault();
             if (productComponent != null)
             {
                 Product = (ProductModel)productComponent.ConvertToObject(wishListCart);

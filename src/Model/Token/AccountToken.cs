@@ -16,7 +16,7 @@ namespace DALDELIO.Model.Token
         public string TokenType { get; set; }
 
         [JsonProperty("expires_in")]
-        public int ExpriresIn { get; set; }
+        public int ExpiresIn { get; set; }
 
         [JsonProperty("error_description")]
         public string error_description { get; set; }
@@ -31,7 +31,7 @@ namespace DALDELIO.Model.Token
         public bool IsGuest { get; set; }
 
         [JsonProperty("expires_in_date")]
-        public DateTime ExpriresOnDate { get; set; }
+        public DateTime ExpiresOnDate { get; set; }
 
         [JsonProperty("is_admin")]
         public bool IsAdmin { get; set; }

@@ -11,7 +11,7 @@ namespace DALDELIO.Model.Token
         public string Token { get; set; }
 
         [JsonProperty("device_platform")]
-        public string PlatForm { get; set; }
+        public string Platform { get; set; }
 
         [JsonProperty("customer_id")]
         public int CustomerId { get; set; }

@@ -7,10 +7,10 @@ namespace DALDELIO.Area.Authentication.View
     public partial class SelectLanguageView : BaseContentPage
     {
         /// <summary>
-        /// Passes setWhiteBackround false to the base page, while the XAML still sets
+        /// Passes setWhiteBackground false to the base page, while the XAML still sets
         /// NavigationPage.HasNavigationBar to False.
         /// </summary>
-        public SelectLanguageView() : base(setWhiteBackround: false)
+        public SelectLanguageView() : base(setWhiteBackground: false)
         {
             InitializeComponent();
         }

@@ -68,7 +68,7 @@ namespace DALDELIO.Area.Authentication.ViewModel
             {
                 await CallAsync(() => UnityOfServices.TokenService.RegisterNotificationToken(new RegisterCustomerTokenDto
                 {
-                    PlatForm = Device.RuntimePlatform == "Android" ? "android" : "ios",
+                    Platform = Device.RuntimePlatform == "Android" ? "android" : "ios",
                     CustomerId = accountToken.CustomerId,
                     Token = pushToken
                 }), false).ConfigureAwait(false);

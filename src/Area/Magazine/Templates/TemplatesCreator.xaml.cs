@@ -63,7 +63,7 @@ namespace DALDELIO.Area.Magazine.Templates
                     continue;
                 }
 
-                if (item.IsComponentVisisble)
+                if (item.IsComponentVisible)
                 {
                     containerTemplate.RowDefinitions.Add(new RowDefinition() { Height = GridLength.Auto });
                 }
@@ -97,12 +97,12 @@ namespace DALDELIO.Area.Magazine.Templates
                     // A 20-unit top gap is added only to visible blocks at Position 3 or later
                     // that follow an earlier visible block. The first two positions always sit
                     // flush.
-                    if (item.Position > 2 && item.IsComponentVisisble && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
-                    if (item.IsComponentVisisble)
+                    if (item.IsComponentVisible)
                     {
                         firstVisisble = false;
                     }
@@ -120,7 +120,7 @@ namespace DALDELIO.Area.Magazine.Templates
                         componentTemplate.SetBrushBackround = true;
                     }
 
-                    if (item.Position > 2 && item.IsComponentVisisble && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
@@ -128,12 +128,12 @@ namespace DALDELIO.Area.Magazine.Templates
                     // The first visible image is pulled up by one unit. This replaces any 20-unit
                     // gap, although both conditions cannot hold at once. Moving the firstVisisble
                     // update above this check would stop the pull-up from ever applying.
-                    if (firstVisisble && item.IsComponentVisisble)
+                    if (firstVisisble && item.IsComponentVisible)
                     {
                         componentTemplate.Margin = new Thickness(0, -1, 0, 0);
                     }
 
-                    if (item.IsComponentVisisble)
+                    if (item.IsComponentVisible)
                     {
                         firstVisisble = false;
                     }
@@ -160,7 +160,7 @@ namespace DALDELIO.Area.Magazine.Templates
                     componentTemplate.QuantityChangeCommand = newValue.QuantityChangeCommand;
 
                     // Products get no top gap, but they still count as the first visible block.
-                    if (item.IsComponentVisisble)
+                    if (item.IsComponentVisible)
                     {
                         firstVisisble = false;
                     }
@@ -175,12 +175,12 @@ namespace DALDELIO.Area.Magazine.Templates
                     // The background colour is fixed per block type: a green tint here and white
                     // for ImageText4.
                     componentTemplate.TextBackroundColor = "#cde3a1";
-                    if (item.Position > 2 && item.IsComponentVisisble && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
-                    if (item.IsComponentVisisble)
+                    if (item.IsComponentVisible)
                     {
                         firstVisisble = false;
                     }
@@ -190,12 +190,12 @@ namespace DALDELIO.Area.Magazine.Templates
                 else if (item.ComponentIdEnum == ComponentEnum.ImageText2)
                 {
                     var componentTemplate = new ImageText2Component();
-                    if (item.Position > 2 && item.IsComponentVisisble && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
-                    if (item.IsComponentVisisble)
+                    if (item.IsComponentVisible)
                     {
                         firstVisisble = false;
                     }
@@ -205,12 +205,12 @@ namespace DALDELIO.Area.Magazine.Templates
                 else if (item.ComponentIdEnum == ComponentEnum.ImageText3)
                 {
                     var componentTemplate = new ImageText3Component();
-                    if (item.Position > 2 && item.IsComponentVisisble && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
-                    if (item.IsComponentVisisble)
+                    if (item.IsComponentVisible)
                     {
                         firstVisisble = false;
                     }
@@ -221,12 +221,12 @@ namespace DALDELIO.Area.Magazine.Templates
                 {
                     var componentTemplate = new TextLines1Component();
                     componentTemplate.Text = string.IsNullOrEmpty(item.Value) ? "" : item.Value;
-                    if (item.Position > 2 && item.IsComponentVisisble && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
-                    if (item.IsComponentVisisble)
+                    if (item.IsComponentVisible)
                     {
                         firstVisisble = false;
                     }
@@ -237,12 +237,12 @@ namespace DALDELIO.Area.Magazine.Templates
                 {
                     var componentTemplate = new TextLines2Component();
                     componentTemplate.Text = string.IsNullOrEmpty(item.Value) ? "" : item.Value;
-                    if (item.Position > 2 && item.IsComponentVisisble && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
-                    if (item.IsComponentVisisble)
+                    if (item.IsComponentVisible)
                     {
                         firstVisisble = false;
                     }
@@ -253,12 +253,12 @@ namespace DALDELIO.Area.Magazine.Templates
                 {
                     var componentTemplate = new TextLines3Component();
                     componentTemplate.Text = string.IsNullOrEmpty(item.Value) ? "" : item.Value;
-                    if (item.Position > 2 && item.IsComponentVisisble && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
-                    if (item.IsComponentVisisble)
+                    if (item.IsComponentVisible)
                     {
                         firstVisisble = false;
                     }
@@ -269,12 +269,12 @@ namespace DALDELIO.Area.Magazine.Templates
                 {
                     var componentTemplate = new TextBracketsComponent();
                     componentTemplate.Text = string.IsNullOrEmpty(item.Value) ? "" : item.Value;
-                    if (item.Position > 2 && item.IsComponentVisisble && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
-                    if (item.IsComponentVisisble)
+                    if (item.IsComponentVisible)
                     {
                         firstVisisble = false;
                     }
@@ -288,12 +288,12 @@ namespace DALDELIO.Area.Magazine.Templates
                     componentTemplate.ImageURI = string.IsNullOrEmpty(item.ImageUrl) ? "" : item.ImageUrl;
 
                     componentTemplate.TextBackroundColor = "#ffffff";
-                    if (item.Position > 2 && item.IsComponentVisisble && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
-                    if (item.IsComponentVisisble)
+                    if (item.IsComponentVisible)
                     {
                         firstVisisble = false;
                     }
@@ -305,12 +305,12 @@ namespace DALDELIO.Area.Magazine.Templates
                     var componentTemplate = new ImageText5Component();
                     componentTemplate.Text = string.IsNullOrEmpty(item.Value) ? "" : item.Value;
                     componentTemplate.ImageURI = string.IsNullOrEmpty(item.ImageUrl) ? "" : item.ImageUrl;
-                    if (item.Position > 2 && item.IsComponentVisisble && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
-                    if (item.IsComponentVisisble)
+                    if (item.IsComponentVisible)
                     {
                         firstVisisble = false;
                     }

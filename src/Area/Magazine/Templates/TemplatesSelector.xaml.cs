@@ -139,7 +139,7 @@ namespace DALDELIO.Area.Magazine.Templates
             InitializeComponent();
             // The width is fixed once at construction to the screen width minus 60, for example
             // 390 − 60 = 330. It does not update if the screen size changes later.
-            this.WidthRequest = App.deviceScreenModel.WidthXamarin - 60;
+            this.WidthRequest = App.DeviceScreenModel.WidthXamarin - 60;
         }
     }
 }

@@ -117,7 +117,7 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
         #endregion
         void simpleImage_Success(object sender, FFImageLoading.Forms.CachedImageEvents.SuccessEventArgs e)
         {
-            var deviceScreenModel = App.deviceScreenModel;
+            var deviceScreenModel = App.DeviceScreenModel;
             var fullsizeImageHeight = e.ImageInformation.OriginalHeight;
             var fullsizeImageWidth = e.ImageInformation.OriginalWidth;
             var screenWidth = deviceScreenModel.WidthXamarin - 20;

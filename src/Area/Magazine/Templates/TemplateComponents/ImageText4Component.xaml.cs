@@ -131,7 +131,7 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
 
         private void simpleImage_Success(object sender, CachedImageEvents.SuccessEventArgs e)
         {
-            DeviceScreenModel deviceInfo = App.deviceScreenModel;
+            DeviceScreenModel deviceInfo = App.DeviceScreenModel;
             int imageHeight = e.ImageInformation.OriginalHeight;
             int imageWidth = e.ImageInformation.OriginalWidth;
 

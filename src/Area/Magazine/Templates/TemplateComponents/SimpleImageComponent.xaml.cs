@@ -73,7 +73,7 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
                     {
                     this.simpleImage.Source = imageSource;
                     this.IsVisible = true;
-                    this.simpleImage.WidthRequest = App.deviceScreenModel.WidthXamarin - 20;
+                    this.simpleImage.WidthRequest = App.DeviceScreenModel.WidthXamarin - 20;
                     }
                 else
                     {
@@ -81,7 +81,7 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
                     {
                         this.simpleImage.Source = imageSource;
                         this.IsVisible = true;
-                        this.simpleImage.WidthRequest = App.deviceScreenModel.WidthXamarin - 20;
+                        this.simpleImage.WidthRequest = App.DeviceScreenModel.WidthXamarin - 20;
                     });
                     }
                 }
@@ -139,7 +139,7 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
 
         private void simpleImage_Success(object sender, CachedImageEvents.SuccessEventArgs e)
             {
-            var deviceScreen = App.deviceScreenModel;
+            var deviceScreen = App.DeviceScreenModel;
 
             // Sizes come from the decoded image's original pixel dimensions, not from the layout,
             // so the height is set only after a successful load and stays at whatever was last
