@@ -16,7 +16,7 @@ namespace DALDELIO.Area.Catalog.View
             InitializeComponent();
         }
 
-        private void Categpries_SelectionChanged(object sender, Syncfusion.ListView.XForms.ItemSelectionChangedEventArgs e)
+        private void Categories_SelectionChanged(object sender, Syncfusion.ListView.XForms.ItemSelectionChangedEventArgs e)
         {
             if (e.AddedItems != null && e.AddedItems.FirstOrDefault() != null)
             {

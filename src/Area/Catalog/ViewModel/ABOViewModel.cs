@@ -17,7 +17,7 @@ namespace DALDELIO.Area.Catalog.ViewModel
     public class ABOViewModel:BasePageViewModel
     {
         public ICommand ProductInfoCommand { get; private set; }
-        public ICommand MovetowishListCommand { get; private set; }
+        public ICommand MoveToWishListCommand { get; private set; }
         public ICommand QuantityChangeCommand { get; private set; }
 
 
@@ -58,7 +58,7 @@ namespace DALDELIO.Area.Catalog.ViewModel
         public ABOViewModel(IDependencyObj dependencyObj) : base(dependencyObj)
         {
             ProductInfoCommand = new AsyncCommand<int>(OpenProductInfo);
-            MovetowishListCommand = new AsyncCommand<int>(MovetowishList);
+            MoveToWishListCommand = new AsyncCommand<int>(MoveToWishList);
             QuantityChangeCommand = new AsyncCommand<int>(QuantityChange);
         }
         public override async Task OnPageAppearing()
@@ -71,14 +71,14 @@ namespace DALDELIO.Area.Catalog.ViewModel
                 // This writes false only on the path where the flag already reads false.
                 PreferencesExtension.SetIsSectionChange(false);
                 Items = new ObservableRangeCollection<ProductModel>();
-                var dashBorad = PreferencesExtension.GetDashboard();
+                var dashboard = PreferencesExtension.GetDashboard();
                 var wishListCart = PreferencesExtension.GetWishList();
-                if (dashBorad != null)
+                if (dashboard != null)
                 {
                     
                     // Asks for one page of up to 50 products in the repeat-order category; this
                     // page has no load-more paging.
-                    var callItems = await this.CallAsync(() => UnityOfServices.CatalogService.SearchProducts(new ProductParametersDto() { CategoryId = dashBorad.ABOCategoryId, StoreId = StoreId, PageSize = 50, CustomerId = User.CustomerId }, User.IsAdmin), false).ConfigureAwait(false);
+                    var callItems = await this.CallAsync(() => UnityOfServices.CatalogService.SearchProducts(new ProductParametersDto() { CategoryId = dashboard.ABOCategoryId, StoreId = StoreId, PageSize = 50, CustomerId = User.CustomerId }, User.IsAdmin), false).ConfigureAwait(false);
                     if (callItems != null)
                     {
                         // Items is changed on the main thread because the call above resumes
@@ -98,8 +98,8 @@ namespace DALDELIO.Area.Catalog.ViewModel
                     ItemsCount = callItems?.Count ?? 0;
                     // The banner is shown only for a non-empty image string; null and empty both
                     // hide it.
-                    ShowAboImage = !string.IsNullOrEmpty(dashBorad.AboBeforeProductsImage);
-                    AboImage = dashBorad.AboBeforeProductsImage;
+                    ShowAboImage = !string.IsNullOrEmpty(dashboard.AboBeforeProductsImage);
+                    AboImage = dashboard.AboBeforeProductsImage;
                 }
             }
             await base.OnPageAppearing();
@@ -119,12 +119,12 @@ namespace DALDELIO.Area.Catalog.ViewModel
 
         }
 
-        async Task MovetowishList(int id)
+        async Task MoveToWishList(int id)
         {
-            var shoppingOutVm = await BaseMoveProductToWishList(id).ConfigureAwait(false);
+            var cartOutput = await BaseMoveProductToWishList(id).ConfigureAwait(false);
 
             // Items keep their quantities when the wish-list move returns null.
-            if (shoppingOutVm != null)
+            if (cartOutput != null)
             {
                 
                 // Every item with a matching id is reset to a quantity of 1 after the move.

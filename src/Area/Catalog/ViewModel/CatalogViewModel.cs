@@ -111,16 +111,16 @@ namespace DALDELIO.Area.Catalog.ViewModel
                     Items.Clear();
                     foreach (var item in ProductCategories)
                     {
-                        var cci = new CatalogCategoryItem(item);
+                        var categoryItem = new CatalogCategoryItem(item);
                         // The first category is auto-selected only when nothing is selected yet,
                         // so an earlier selection survives a reload on its rebuilt item.
                         if (SelectedCategories == null || ((CatalogCategoryItem)SelectedCategories).CategoryModel.Id == item.Id)
                         {
-                            cci.IsSelected = true;
-                            SelectedCategories = cci;
+                            categoryItem.IsSelected = true;
+                            SelectedCategories = categoryItem;
                         }
 
-                        ListCategories.Add(cci);
+                        ListCategories.Add(categoryItem);
                     }
 
                     // This cast assumes a category was selected above, which holds whenever the
@@ -130,16 +130,16 @@ namespace DALDELIO.Area.Catalog.ViewModel
                     {
                         foreach (var item in firstCategory.SubCategories)
                         {
-                            var cci = new CatalogCategoryItem(item);
-                            cci.IsSubcategory = true;
+                            var categoryItem = new CatalogCategoryItem(item);
+                            categoryItem.IsSubcategory = true;
                             // As with categories, the first subcategory is selected only when none
                             // is selected yet.
                             if (SelectedSubCategories == null || ((CatalogCategoryItem)SelectedSubCategories).CategoryModel.Id == item.Id)
                             {
-                                cci.IsSelected = true;
-                                SelectedSubCategories = cci;
+                                categoryItem.IsSelected = true;
+                                SelectedSubCategories = categoryItem;
                             }
-                            ListSubCategories.Add(cci);
+                            ListSubCategories.Add(categoryItem);
                         }
                         await SubCategoryChange().ConfigureAwait(false);
 
@@ -160,7 +160,7 @@ namespace DALDELIO.Area.Catalog.ViewModel
             if (SelectedCategories == null)
                 return;
 
-            var cat = ((CatalogCategoryItem)SelectedCategories).CategoryModel;
+            var category = ((CatalogCategoryItem)SelectedCategories).CategoryModel;
             ListSubCategories.Clear();
             SelectedSubCategories = null;
             // Items are removed one at a time from the end, so the collection instance bound to
@@ -170,22 +170,22 @@ namespace DALDELIO.Area.Catalog.ViewModel
                 Items.Remove(Items[i]);
                 
             }
-            if (cat.SubCategories != null && cat.SubCategories.Any())
+            if (category.SubCategories != null && category.SubCategories.Any())
             {
                 
-                foreach (var item in cat.SubCategories)
+                foreach (var item in category.SubCategories)
                 {
-                    var cci = new CatalogCategoryItem(item);
-                    cci.IsSubcategory = true;
+                    var categoryItem = new CatalogCategoryItem(item);
+                    categoryItem.IsSubcategory = true;
                     // SelectedSubCategories is cleared when the category changes, so the first
                     // subcategory of the new category is selected.
                     if (SelectedSubCategories == null)
                     {
-                        cci.IsSelected = true;
-                        SelectedSubCategories = cci;
+                        categoryItem.IsSelected = true;
+                        SelectedSubCategories = categoryItem;
                     }
 
-                    ListSubCategories.Add(cci);
+                    ListSubCategories.Add(categoryItem);
                 }
 
                 await SubCategoryChange().ConfigureAwait(false);
@@ -197,7 +197,7 @@ namespace DALDELIO.Area.Catalog.ViewModel
                 // With no subcategories, paging restarts at 0 and the category's own products are
                 // loaded.
                 PageIndex = 0;
-                await GetItems(cat.Id);
+                await GetItems(category.Id);
                 
             }
         }
@@ -295,14 +295,14 @@ namespace DALDELIO.Area.Catalog.ViewModel
         }
         async Task MoveProductToWishList(int id)
         {
-            var shoppingOutVm = await BaseMoveProductToWishList(id);
+            var cartOutput = await BaseMoveProductToWishList(id);
    
-            var prod = Items.FirstOrDefault(f => f.Id == id);
+            var product = Items.FirstOrDefault(f => f.Id == id);
             // If the id is not in Items, only the wish-list move happens; a failed move keeps the
             // quantity.
-            if (prod != null && shoppingOutVm != null)
+            if (product != null && cartOutput != null)
             {
-                prod.Quantity = 1;
+                product.Quantity = 1;
                 
             }
         }

@@ -202,7 +202,7 @@ namespace DALDELIO.Area.Catalog.ViewModel
             var wishListResponse = PreferencesExtension.GetWishList();
             // The wish list doubles as the cart state: a matching item's quantity decides whether
             // the add button or the quantity changer is shown.
-            var rProduct = wishListResponse?.ShoppingCartItems?.FirstOrDefault(f => f.Id == product.Id);
+            var cartProduct = wishListResponse?.ShoppingCartItems?.FirstOrDefault(f => f.Id == product.Id);
 
             OldPrice = product.OldPrice;
             Price = product.Price;
@@ -223,9 +223,9 @@ namespace DALDELIO.Area.Catalog.ViewModel
             ShowRibbon = !string.IsNullOrEmpty(product.SnapOfferRibbonText);
             // An item with zero quantity counts as not in the wish list, so exactly one of the two
             // controls is visible.
-            ShowMoveToWishList = rProduct == null || rProduct.Quantity == 0;
-            ShowQuantityChanger = rProduct != null && rProduct.Quantity > 0;
-            Quantity = rProduct?.Quantity ?? 0;
+            ShowMoveToWishList = cartProduct == null || cartProduct.Quantity == 0;
+            ShowQuantityChanger = cartProduct != null && cartProduct.Quantity > 0;
+            Quantity = cartProduct?.Quantity ?? 0;
             dialogs.HideLoading();
             return Task.FromResult(true);
         }

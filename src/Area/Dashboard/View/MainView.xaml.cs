@@ -46,25 +46,25 @@ namespace DALDELIO.Area.Dashboard.View
             myAccountTab.Items.Clear();
             if (!user.IsGuest)
             {
-                var MyAccountPageView = new MyAccountView();
-                var MyAccountPageViewModel = App.Container.Resolve<MyAccountViewModel>();
-                MyAccountPageView.BindingContext = MyAccountPageViewModel;
+                var myAccountView = new MyAccountView();
+                var myAccountViewModel = App.Container.Resolve<MyAccountViewModel>();
+                myAccountView.BindingContext = myAccountViewModel;
                 // Blocks the constructor until the view model has loaded, so the tab is built with
                 // its data and the UI thread waits for it.
-                MyAccountPageViewModel.InitializeAsync(null).ConfigureAwait(false).GetAwaiter().GetResult();
-                ShellContent TabMyAccountLogged = new ShellContent { Content = MyAccountPageView };
-                myAccountTab.Items.Add(TabMyAccountLogged);
+                myAccountViewModel.InitializeAsync(null).ConfigureAwait(false).GetAwaiter().GetResult();
+                ShellContent myAccountContent = new ShellContent { Content = myAccountView };
+                myAccountTab.Items.Add(myAccountContent);
             }
             else
             {
                 // Guests get the sign-up form in the account tab; RegisterViewModel sends
                 // "ChangeMyAccountPage" to swap it for the profile.
-                var LoginPageView = new RegisterView();
-                var LoginPageViewModel = App.Container.Resolve<RegisterViewModel>();
-                LoginPageView.BindingContext = LoginPageViewModel;
-                LoginPageViewModel.InitializeAsync(true).ConfigureAwait(false).GetAwaiter().GetResult();
-                ShellContent TabLoginView = new ShellContent { Content = LoginPageView };
-                myAccountTab.Items.Add(TabLoginView);
+                var registerView = new RegisterView();
+                var registerViewModel = App.Container.Resolve<RegisterViewModel>();
+                registerView.BindingContext = registerViewModel;
+                registerViewModel.InitializeAsync(true).ConfigureAwait(false).GetAwaiter().GetResult();
+                ShellContent registerTab = new ShellContent { Content = registerView };
+                myAccountTab.Items.Add(registerTab);
             }
 
 
@@ -97,15 +97,15 @@ namespace DALDELIO.Area.Dashboard.View
             {
                 Device.BeginInvokeOnMainThread(async () =>
                 {
-                    var MyAccountPageView = new MyAccountView();
-                    var MyAccountPageViewModel = App.Container.Resolve<MyAccountViewModel>();
-                    MyAccountPageView.BindingContext = MyAccountPageViewModel;
-                    MyAccountPageViewModel.InitializeAsync(null).ConfigureAwait(false).GetAwaiter().GetResult();
+                    var myAccountView = new MyAccountView();
+                    var myAccountViewModel = App.Container.Resolve<MyAccountViewModel>();
+                    myAccountView.BindingContext = myAccountViewModel;
+                    myAccountViewModel.InitializeAsync(null).ConfigureAwait(false).GetAwaiter().GetResult();
                     // The items are cleared only after the new view model has initialised, so the
                     // tab is empty for as short a time as possible.
                     myAccountTab.Items.Clear();
-                    ShellContent TabMyAccountLogged = new ShellContent { Content = MyAccountPageView };
-                    myAccountTab.Items.Add(TabMyAccountLogged);
+                    ShellContent myAccountContent = new ShellContent { Content = myAccountView };
+                    myAccountTab.Items.Add(myAccountContent);
                 });
             });
 

@@ -37,7 +37,7 @@ namespace DALDELIO.Area.Dashboard.ViewModel
         private string _lRWorldImage;
         private string _aboImage;
         private string _collectionImage;
-        private string _EmptySnappOfferImage;
+        private string _emptySnapOfferImage;
         private string _lRWorldCaption;
         private bool _showSnapOffers;
         private bool _showEmptySnapOffers;
@@ -69,10 +69,10 @@ namespace DALDELIO.Area.Dashboard.ViewModel
             get => _collectionImage;
             set => SetProperty(ref _collectionImage, value);
         }
-        public string EmptySnappOfferImage
+        public string EmptySnapOfferImage
         {
-            get => _EmptySnappOfferImage;
-            set => SetProperty(ref _EmptySnappOfferImage, value);
+            get => _emptySnapOfferImage;
+            set => SetProperty(ref _emptySnapOfferImage, value);
         }
         public string LRWorldCaption
         {
@@ -164,18 +164,18 @@ namespace DALDELIO.Area.Dashboard.ViewModel
             {
                 // The badge shows the total quantity, not the line count: lines with quantities 2
                 // and 3 give "5".
-                string whishcCount = Ret.ShoppingCartItems.Select(s => s.Quantity).Sum().ToString();
-                SetWishListCount(whishcCount);
+                string whishListCount = Ret.ShoppingCartItems.Select(s => s.Quantity).Sum().ToString();
+                SetWishListCount(whishListCount);
             }
         }
         public override async Task OnPageAppearing()
         {
             var dashBoardTask = SetDashboard();
-            var snapOfferTasl = SetSnapOffers();
+            var snapOfferTask = SetSnapOffers();
             var magazineTask = SetMagazine();
             // The version check is posted to the main thread because after ConfigureAwait(false)
             // this continuation may run off the UI thread.
-            await Task.WhenAll(dashBoardTask, snapOfferTasl, magazineTask).ConfigureAwait(false);
+            await Task.WhenAll(dashBoardTask, snapOfferTask, magazineTask).ConfigureAwait(false);
             Device.BeginInvokeOnMainThread(async () => {
                 await CheckCurrentAppVersion();
             });
@@ -242,7 +242,7 @@ namespace DALDELIO.Area.Dashboard.ViewModel
                 }
                 if (!string.IsNullOrEmpty(Ret.SnapofferImage))
                 {
-                    EmptySnappOfferImage = Ret.SnapofferImage;
+                    EmptySnapOfferImage = Ret.SnapofferImage;
                 }
             }
         }

@@ -22,14 +22,14 @@ namespace DALDELIO.Area.Magazine.ViewModel
         List<ProductModel> allItems;
         MvvmHelpers.ObservableRangeCollection<ProductModel> _items;
         public ICommand ProductInfoCommand { get; private set; }
-        public ICommand MovetowishListCommand { get; private set; }
+        public ICommand MoveToWishListCommand { get; private set; }
         public ICommand QuantityChangeCommand { get; private set; }
         public ICommand SearchProductsCommand { get; private set; }
 
         public MagazineProductsViewModel(IDependencyObj dependencyObj) : base(dependencyObj)
         {
             ProductInfoCommand = new AsyncCommand<int>(OpenProductInfo);
-            MovetowishListCommand = new AsyncCommand<int>(MovetowishList);
+            MoveToWishListCommand = new AsyncCommand<int>(MoveToWishList);
             QuantityChangeCommand = new AsyncCommand<int>(QuantityChange);
             SearchProductsCommand = new AsyncCommand(SearchProducts);
             allItems = new List<ProductModel>();
@@ -118,7 +118,7 @@ namespace DALDELIO.Area.Magazine.ViewModel
             await NavigationService.NavigateToPopupAsync<ProductInfoViewModel>(item, false).ConfigureAwait(false);
         }
 
-        async Task MovetowishList(int id)
+        async Task MoveToWishList(int id)
         {
             // A null result leaves the shown quantities unchanged; otherwise every shown item with
             // this id gets quantity 1.

@@ -42,8 +42,8 @@ namespace DALDELIO.Area.MyAccount.View
                 // title unchanged, as does a null selection.
                 if (rolePicker.SelectedItem != null && rolePicker.SelectedItem.GetType() == typeof(Model.Customer.Roles))
                 {
-                    var teste = (Roles)rolePicker.SelectedItem;
-                    rolePicker.Title = teste.Name;
+                    var selectedRole = (Roles)rolePicker.SelectedItem;
+                    rolePicker.Title = selectedRole.Name;
                 }
             });
         }

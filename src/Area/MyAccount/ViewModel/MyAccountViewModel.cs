@@ -24,7 +24,7 @@ namespace DALDELIO.Area.MyAccount.ViewModel
         private string _phoneNumber;
         private bool _partnerCodeEditable;
         private bool _nameEditable;
-        private bool _surameEditable;
+        private bool _surnameEditable;
         private bool _iDNumberorPINEditable;
         private bool _addressEditable;
         private bool _phoneNumberEditable;
@@ -39,7 +39,7 @@ namespace DALDELIO.Area.MyAccount.ViewModel
         /// <summary>
         /// Command for toogle filed to Editing
         /// </summary>
-        public ICommand ToogleEditableCommand { get; private set; }
+        public ICommand ToggleEditableCommand { get; private set; }
 
         /// <summary>
         /// Command for Saving Customer Data
@@ -141,7 +141,7 @@ namespace DALDELIO.Area.MyAccount.ViewModel
         /// <summary>
         /// Property for is surename editable
         /// </summary>
-        public bool SurameEditable { get => _surameEditable; set => SetProperty(ref _surameEditable, value); }
+        public bool SurnameEditable { get => _surnameEditable; set => SetProperty(ref _surnameEditable, value); }
 
         /// <summary>
         /// Property for is id number editable
@@ -210,7 +210,7 @@ namespace DALDELIO.Area.MyAccount.ViewModel
         public MyAccountViewModel(IDependencyObj dependencyObj) : base(dependencyObj)
         {
             // The string parameter is the name of the bool Editable property to toggle.
-            ToogleEditableCommand = new AsyncCommand<string>(ToogleFieldEdditable);
+            ToggleEditableCommand = new AsyncCommand<string>(ToggleFieldEditable);
             SaveCustomerDataCommand = new AsyncCommand(SaveCustomerData);
             DeleteCustomerCommand = new AsyncCommand(DeleteCustomer);
             Roles = new ObservableRangeCollection<Roles>();
@@ -287,19 +287,19 @@ namespace DALDELIO.Area.MyAccount.ViewModel
         /// </summary>
         /// <param name="FieldName"></param>
         /// <returns></returns>
-        private async Task ToogleFieldEdditable(string FieldName)
+        private async Task ToggleFieldEditable(string FieldName)
         {
             // Looks up a public bool property whose name exactly matches the command parameter, so
             // the view must pass a name such as "NameEditable". A name that matches nothing, or a
             // property that is not bool, leaves everything unchanged.
-            var prop = this.GetType().GetProperties().FirstOrDefault(w => w.Name == FieldName && w.PropertyType == typeof(bool));
-            if (prop != null)
+            var property = this.GetType().GetProperties().FirstOrDefault(w => w.Name == FieldName && w.PropertyType == typeof(bool));
+            if (property != null)
             {
                 // Flips the current value, so the same command both enters and leaves edit mode
                 // for that field. SetProperty raises the change notification, so the bound control
                 // updates.
-                bool enabled = (bool)prop.GetValue(this);
-                prop.SetValue(this, !enabled);
+                bool enabled = (bool)property.GetValue(this);
+                property.SetValue(this, !enabled);
             }
         }
 
@@ -336,13 +336,13 @@ namespace DALDELIO.Area.MyAccount.ViewModel
 
                 // Collects every public bool property whose name contains "Editable". A new bool
                 // property whose name includes that word will also be reset after a save.
-                var props = this.GetType().GetProperties().Where(w => w.Name.Contains("Editable") && w.PropertyType == typeof(bool));
+                var editableProperties = this.GetType().GetProperties().Where(w => w.Name.Contains("Editable") && w.PropertyType == typeof(bool));
 
                 // Where never returns null, so this check is always true. An empty match simply
                 // skips the loop.
-                if (props != null)
+                if (editableProperties != null)
                 {
-                    foreach (var item in props)
+                    foreach (var item in editableProperties)
                     {
                         bool enabled = (bool)item.GetValue(this);
                         // Only fields currently in edit mode are switched back. After a successful
@@ -366,13 +366,13 @@ namespace DALDELIO.Area.MyAccount.ViewModel
         {
             // Every field is checked even after one fails, so all missing fields are flagged at
             // once rather than only the first.
-            bool retVal = true;
+            bool valid = true;
 
             if (string.IsNullOrEmpty(FirstName))
             {
-                retVal = false;
-                // The flag is true when the field is invalid, which is the opposite of retVal.
-                NameValidation = !retVal;
+                valid = false;
+                // The flag is true when the field is invalid, which is the opposite of valid.
+                NameValidation = !valid;
             }
             else
             {
@@ -381,8 +381,8 @@ namespace DALDELIO.Area.MyAccount.ViewModel
 
             if (string.IsNullOrEmpty(LastName))
             {
-                retVal = false;
-                SurNameValidation = !retVal;
+                valid = false;
+                SurNameValidation = !valid;
             }
             else
             {
@@ -391,8 +391,8 @@ namespace DALDELIO.Area.MyAccount.ViewModel
 
             if (string.IsNullOrEmpty(Address))
             {
-                retVal = false;
-                AddressValidation = !retVal;
+                valid = false;
+                AddressValidation = !valid;
             }
             else
             {
@@ -403,8 +403,8 @@ namespace DALDELIO.Area.MyAccount.ViewModel
             // It is hidden only through PhoneValidation.
             if (string.IsNullOrEmpty(PhoneNumber))
             {
-                retVal = false;
-                PhoneValidation = !retVal;
+                valid = false;
+                PhoneValidation = !valid;
                 PhoneValidationMessage = LocalizeText.GetLocalize("PhoneRequired");
             }
             else
@@ -414,8 +414,8 @@ namespace DALDELIO.Area.MyAccount.ViewModel
 
             if (string.IsNullOrEmpty(IdNumber))
             {
-                retVal = false;
-                IDNumberorPINValidation = !retVal;
+                valid = false;
+                IDNumberorPINValidation = !valid;
             }
             else
             {
@@ -425,14 +425,14 @@ namespace DALDELIO.Area.MyAccount.ViewModel
             // Partner code is not checked and may be saved empty.
             if (SelectedRole == null)
             {
-                retVal = false;
-                RoleValidation = !retVal;
+                valid = false;
+                RoleValidation = !valid;
             }
             else
             {
                 RoleValidation = false;
             }
-            return retVal;
+            return valid;
         }
 
         /// <summary>

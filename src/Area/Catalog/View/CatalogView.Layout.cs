@@ -11,8 +11,6 @@ namespace DALDELIO.Area.Catalog.View
 {
     public partial class CatalogView : BaseContentPage
     {
-        private CatalogView catalogView;
-
         /// <summary>
         /// Builds the catalog page in code: a 50-unit header, a 45-unit search strip, then a
         /// content grid that takes the remaining height.
@@ -21,8 +19,6 @@ namespace DALDELIO.Area.Catalog.View
         {
             T Resource<T>(string key) => (T)Application.Current.Resources[key];
             string Translate(string text) => (string)((IMarkupExtension)new TranslateExtension { Text = text }).ProvideValue(null);
-
-            catalogView = this;
 
             var rootGrid = new Grid
             {
@@ -126,11 +122,11 @@ namespace DALDELIO.Area.Catalog.View
             Grid.SetColumn(categoriesList, 0);
             categoriesList.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0));
             categoriesList.SetBinding(SfListView.SelectionChangedCommandProperty, new Binding("CategoriesSelectionChangedCommand"));
-            categoriesList.SelectionChanged += Categpries_SelectionChanged;
+            categoriesList.SelectionChanged += Categories_SelectionChanged;
             categoriesList.SetBinding(SfListView.SelectedItemProperty, new Binding("SelectedCategories", BindingMode.TwoWay));
             categoriesList.SetBinding(SfListView.ItemsSourceProperty, new Binding("ListCategories", BindingMode.TwoWay));
             categoriesList.Background = new BasicLinearGradientBrush();
-            categoriesList.ItemTemplate = new DataTemplate(new CategoryTemplate { parentValues = new object[] { catalogView } }.LoadDataTemplate);
+            categoriesList.ItemTemplate = new DataTemplate(new CategoryTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
             contentGrid.Children.Add(categoriesList);
 
             var subCategoriesList = new SfListView

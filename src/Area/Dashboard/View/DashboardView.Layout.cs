@@ -200,7 +200,7 @@ namespace DALDELIO.Area.Dashboard.View
             {
                 Aspect = Aspect.AspectFill
             };
-            emptyOffersImage.SetBinding(CachedImage.SourceProperty, new Binding("EmptySnappOfferImage", converter: imageConverter));
+            emptyOffersImage.SetBinding(CachedImage.SourceProperty, new Binding("EmptySnapOfferImage", converter: imageConverter));
             FillAbsoluteLayout(emptyOffersImage);
             emptyOffersLayout.Children.Add(emptyOffersImage);
             contentGrid.Children.Add(emptyOffersLayout);
