@@ -17,9 +17,9 @@ namespace DALDELIO.Converters
             string defaultFontFamily = "UbuntuRegularFontFamily";
             if (value == null) return defaultFontFamily;
 
-            bool IsDefault = (bool)value;
+            bool isDefault = (bool)value;
 
-            return IsDefault ? "UbuntuBoldFontFamily" : defaultFontFamily;
+            return isDefault ? "UbuntuBoldFontFamily" : defaultFontFamily;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

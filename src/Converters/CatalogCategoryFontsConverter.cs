@@ -23,7 +23,7 @@ namespace DALDELIO.Converters
             {
                 // Selection does not change the size: subcategories get 12 and top categories get
                 // 15.
-                return item.IsSubcategory ? item.IsSelected ? 12 : 12 : item.IsSelected ? 15 : 15;
+                return item.IsSubcategory ? 12 : 15;
             }
             else if (parameter.ToString() == "FontFamily")
             {

@@ -16,13 +16,13 @@ namespace DALDELIO.Converters
             var defaultValue = Application.Current.Resources.TryGetColor("BaseFontColor");
             if (value == null) return defaultValue;
 
-            bool IsChecked = (bool)value;
+            bool isChecked = (bool)value;
 
             // A parameter of "Not" inverts the check before the colour is chosen.
             if (parameter != null && parameter.ToString() == "Not")
-                IsChecked = !IsChecked;
+                isChecked = !isChecked;
 
-            return IsChecked ? Application.Current.Resources.TryGetColor("White") : defaultValue;
+            return isChecked ? Application.Current.Resources.TryGetColor("White") : defaultValue;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

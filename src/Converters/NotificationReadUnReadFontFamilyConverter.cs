@@ -14,9 +14,9 @@ namespace DALDELIO.Converters
         {
             if (value == null) return "UbuntuRegularFontFamily";
 
-            bool IsRead = (bool)value;
+            bool isRead = (bool)value;
 
-            if (!IsRead)
+            if (!isRead)
                 return "UbuntuBoldFontFamily";
             else
                 return "UbuntuRegularFontFamily";
@@ -37,9 +37,9 @@ namespace DALDELIO.Converters
             var defaultValue = Application.Current.Resources.TryGetColor("DarkGrey");
             if (value == null) return defaultValue;
 
-            bool IsRead = (bool)value;
+            bool isRead = (bool)value;
 
-            return IsRead ? defaultValue : Application.Current.Resources.TryGetColor("Black");
+            return isRead ? defaultValue : Application.Current.Resources.TryGetColor("Black");
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
@@ -51,7 +51,7 @@ namespace DALDELIO.Converters
     /// Accepts any value whose text parses as a bool, so the string "True" works as well as true.
     /// Anything else gives White.
     /// </summary>
-    public class NotificationRedBackroundConverter : IValueConverter
+    public class NotificationRedBackgroundConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -61,11 +61,11 @@ namespace DALDELIO.Converters
             if (value == null) return defaultValue;
 
 
-            if (!bool.TryParse(value.ToString(), out bool IsNotRead))
+            if (!bool.TryParse(value.ToString(), out bool isNotRead))
                 return defaultValue;
 
 
-            return IsNotRead ? Application.Current.Resources.TryGetColor("RedColor") : defaultValue;
+            return isNotRead ? Application.Current.Resources.TryGetColor("RedColor") : defaultValue;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

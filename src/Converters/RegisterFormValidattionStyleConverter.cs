@@ -14,20 +14,20 @@ namespace DALDELIO.Converters
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            bool IsDark = false;
+            bool isDark = false;
 
-            if (parameter != null) bool.TryParse(parameter.ToString(), out IsDark);
+            if (parameter != null) bool.TryParse(parameter.ToString(), out isDark);
 
-            Style defaultStyle = IsDark ? Application.Current.Resources.TryGetStyle("EntryWhiteColorStyle") : Application.Current.Resources.TryGetStyle("SfTextInputLayoutWhiteStyle");
-            Style defaultInvalidStyle = IsDark ? Application.Current.Resources.TryGetStyle("InvalidEntryStyle") : Application.Current.Resources.TryGetStyle("SfTextInputLayoutInvalidColorStyle");
+            Style defaultStyle = isDark ? Application.Current.Resources.TryGetStyle("EntryWhiteColorStyle") : Application.Current.Resources.TryGetStyle("SfTextInputLayoutWhiteStyle");
+            Style defaultInvalidStyle = isDark ? Application.Current.Resources.TryGetStyle("InvalidEntryStyle") : Application.Current.Resources.TryGetStyle("SfTextInputLayoutInvalidColorStyle");
 
             if (value == null) return defaultStyle;
 
-            bool IsInValid = false;
+            bool isInvalid = false;
             // A value whose text is not a bool is treated as valid.
-            if (!bool.TryParse(value.ToString(), out IsInValid)) return defaultStyle;
+            if (!bool.TryParse(value.ToString(), out isInvalid)) return defaultStyle;
 
-            if (!IsInValid)
+            if (!isInvalid)
                 return defaultStyle;
 
             return defaultInvalidStyle;

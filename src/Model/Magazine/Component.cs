@@ -123,7 +123,7 @@ namespace DALDELIO.Model.Magazine
                 {
                     Text = string.IsNullOrEmpty(this.Value) ? "" : this.Value,
                     Image = string.IsNullOrEmpty(this.ImageUrl) ? "" : this.ImageUrl,
-                    BackroundColor = "#cde3a1",
+                    BackgroundColor = "#cde3a1",
                 };
             }
             else if (this.ComponentId == 6)
@@ -132,7 +132,7 @@ namespace DALDELIO.Model.Magazine
                 {
                     Text = string.IsNullOrEmpty(this.Value) ? "" : this.Value,
                     Image = string.IsNullOrEmpty(this.ImageUrl) ? "" : this.ImageUrl,
-                    BackroundColor = "#cde3a1",
+                    BackgroundColor = "#cde3a1",
                 };
             }
             else if (this.ComponentId == 7)
@@ -141,7 +141,7 @@ namespace DALDELIO.Model.Magazine
                 {
                     Text = string.IsNullOrEmpty(this.Value) ? "" : this.Value,
                     Image = string.IsNullOrEmpty(this.ImageUrl) ? "" : this.ImageUrl,
-                    BackroundColor = "#cde3a1",
+                    BackgroundColor = "#cde3a1",
                 };
             }
             else if (this.ComponentId == 12)
@@ -150,12 +150,12 @@ namespace DALDELIO.Model.Magazine
                 {
                     Text = string.IsNullOrEmpty(this.Value) ? "" : this.Value,
                     Image = string.IsNullOrEmpty(this.ImageUrl) ? "" : this.ImageUrl,
-                    BackroundColor = "#ffffff",
+                    BackgroundColor = "#ffffff",
                 };
             }
             else if (this.ComponentId == 13)
             {
-                // Id 13 sets no BackroundColor, so it stays null, unlike 5, 6, 7 and 12.
+                // Id 13 sets no BackgroundColor, so it stays null, unlike 5, 6, 7 and 12.
                 return new ImageTextComponent()
                 {
                     Text = string.IsNullOrEmpty(this.Value) ? "" : this.Value,

@@ -7,6 +7,6 @@ namespace DALDELIO.Model.Magazine
     {
         public string Text { get; set; }
         public string Image { get; set; }
-        public string BackroundColor { get; set; }
+        public string BackgroundColor { get; set; }
     }
 }

@@ -73,16 +73,16 @@ namespace DALDELIO.Area.Magazine.Templates
                 }
             }
 
-            // i is the row index for the second pass. firstVisisble stays true until the first
+            // i is the row index for the second pass. firstVisible stays true until the first
             // visible non-title component has been placed. It drives the special styling of that
             // first block.
             int i = 0;
-            bool firstVisisble = true;
+            bool firstVisible = true;
             // Children are placed in Position order. The i-th component by Position goes into row
             // i.
             foreach (var item in newValue.Components.OrderBy(o => o.Position))
             {
-                // Titles never change firstVisisble and never get the 20-unit spacing. A title at
+                // Titles never change firstVisible and never get the 20-unit spacing. A title at
                 // the top therefore leaves the next visible block treated as first.
                 if (item.ComponentIdEnum == ComponentEnum.Title)
                 {
@@ -97,14 +97,14 @@ namespace DALDELIO.Area.Magazine.Templates
                     // A 20-unit top gap is added only to visible blocks at Position 3 or later
                     // that follow an earlier visible block. The first two positions always sit
                     // flush.
-                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisible == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
                     if (item.IsComponentVisible)
                     {
-                        firstVisisble = false;
+                        firstVisible = false;
                     }
 
                     containerTemplate.Children.Add(componentTemplate, 0, i);
@@ -115,27 +115,27 @@ namespace DALDELIO.Area.Magazine.Templates
                     componentTemplate.ImageURI = string.IsNullOrEmpty(item.ImageUrl) ? "" : item.ImageUrl;
                     // The brush background is set whenever no visible block has been placed yet.
                     // This applies even when the image itself is hidden.
-                    if (firstVisisble)
+                    if (firstVisible)
                     {
-                        componentTemplate.SetBrushBackround = true;
+                        componentTemplate.SetBrushBackground = true;
                     }
 
-                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisible == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
                     // The first visible image is pulled up by one unit. This replaces any 20-unit
-                    // gap, although both conditions cannot hold at once. Moving the firstVisisble
+                    // gap, although both conditions cannot hold at once. Moving the firstVisible
                     // update above this check would stop the pull-up from ever applying.
-                    if (firstVisisble && item.IsComponentVisible)
+                    if (firstVisible && item.IsComponentVisible)
                     {
                         componentTemplate.Margin = new Thickness(0, -1, 0, 0);
                     }
 
                     if (item.IsComponentVisible)
                     {
-                        firstVisisble = false;
+                        firstVisible = false;
                     }
 
                     containerTemplate.Children.Add(componentTemplate, 0, i);
@@ -146,12 +146,12 @@ namespace DALDELIO.Area.Magazine.Templates
                     // and the image URLs are then overwritten with the product-specific fields,
                     // because the component's own Id and ImageUrl belong to the component, not the
                     // product. Reversing this order would let the copy overwrite them.
-                    var productTemp = new ProductDto();
-                    item.CopyProperties(productTemp);
-                    productTemp.Id = item.ProductId;
-                    productTemp.ImageUrl = item.ProductImageUrl;
-                    productTemp.ThumbImageUrl = item.ProductThumbImageUrl;
-                    ProductModel productToView = new ProductModel(productTemp, shoppingCart);
+                    var product = new ProductDto();
+                    item.CopyProperties(product);
+                    product.Id = item.ProductId;
+                    product.ImageUrl = item.ProductImageUrl;
+                    product.ThumbImageUrl = item.ProductThumbImageUrl;
+                    ProductModel productToView = new ProductModel(product, shoppingCart);
                     var componentTemplate = new ProductComponent();
                     componentTemplate.Product = productToView;
                     // Commands come from the page model, so every product on the page reports
@@ -162,7 +162,7 @@ namespace DALDELIO.Area.Magazine.Templates
                     // Products get no top gap, but they still count as the first visible block.
                     if (item.IsComponentVisible)
                     {
-                        firstVisisble = false;
+                        firstVisible = false;
                     }
 
                     containerTemplate.Children.Add(componentTemplate, 0, i);
@@ -174,15 +174,15 @@ namespace DALDELIO.Area.Magazine.Templates
                     componentTemplate.ImageURI = string.IsNullOrEmpty(item.ImageUrl) ? "" : item.ImageUrl;
                     // The background colour is fixed per block type: a green tint here and white
                     // for ImageText4.
-                    componentTemplate.TextBackroundColor = "#cde3a1";
-                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
+                    componentTemplate.TextBackgroundColor = "#cde3a1";
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisible == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
                     if (item.IsComponentVisible)
                     {
-                        firstVisisble = false;
+                        firstVisible = false;
                     }
 
                     containerTemplate.Children.Add(componentTemplate, 0, i);
@@ -190,14 +190,14 @@ namespace DALDELIO.Area.Magazine.Templates
                 else if (item.ComponentIdEnum == ComponentEnum.ImageText2)
                 {
                     var componentTemplate = new ImageText2Component();
-                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisible == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
                     if (item.IsComponentVisible)
                     {
-                        firstVisisble = false;
+                        firstVisible = false;
                     }
 
                     containerTemplate.Children.Add(componentTemplate, 0, i);
@@ -205,14 +205,14 @@ namespace DALDELIO.Area.Magazine.Templates
                 else if (item.ComponentIdEnum == ComponentEnum.ImageText3)
                 {
                     var componentTemplate = new ImageText3Component();
-                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisible == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
                     if (item.IsComponentVisible)
                     {
-                        firstVisisble = false;
+                        firstVisible = false;
                     }
 
                     containerTemplate.Children.Add(componentTemplate, 0, i);
@@ -221,14 +221,14 @@ namespace DALDELIO.Area.Magazine.Templates
                 {
                     var componentTemplate = new TextLines1Component();
                     componentTemplate.Text = string.IsNullOrEmpty(item.Value) ? "" : item.Value;
-                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisible == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
                     if (item.IsComponentVisible)
                     {
-                        firstVisisble = false;
+                        firstVisible = false;
                     }
 
                     containerTemplate.Children.Add(componentTemplate, 0, i);
@@ -237,14 +237,14 @@ namespace DALDELIO.Area.Magazine.Templates
                 {
                     var componentTemplate = new TextLines2Component();
                     componentTemplate.Text = string.IsNullOrEmpty(item.Value) ? "" : item.Value;
-                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisible == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
                     if (item.IsComponentVisible)
                     {
-                        firstVisisble = false;
+                        firstVisible = false;
                     }
 
                     containerTemplate.Children.Add(componentTemplate, 0, i);
@@ -253,14 +253,14 @@ namespace DALDELIO.Area.Magazine.Templates
                 {
                     var componentTemplate = new TextLines3Component();
                     componentTemplate.Text = string.IsNullOrEmpty(item.Value) ? "" : item.Value;
-                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisible == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
                     if (item.IsComponentVisible)
                     {
-                        firstVisisble = false;
+                        firstVisible = false;
                     }
 
                     containerTemplate.Children.Add(componentTemplate, 0, i);
@@ -269,14 +269,14 @@ namespace DALDELIO.Area.Magazine.Templates
                 {
                     var componentTemplate = new TextBracketsComponent();
                     componentTemplate.Text = string.IsNullOrEmpty(item.Value) ? "" : item.Value;
-                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisible == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
                     if (item.IsComponentVisible)
                     {
-                        firstVisisble = false;
+                        firstVisible = false;
                     }
 
                     containerTemplate.Children.Add(componentTemplate, 0, i);
@@ -287,15 +287,15 @@ namespace DALDELIO.Area.Magazine.Templates
                     componentTemplate.Text = string.IsNullOrEmpty(item.Value) ? "" : item.Value;
                     componentTemplate.ImageURI = string.IsNullOrEmpty(item.ImageUrl) ? "" : item.ImageUrl;
 
-                    componentTemplate.TextBackroundColor = "#ffffff";
-                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
+                    componentTemplate.TextBackgroundColor = "#ffffff";
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisible == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
                     if (item.IsComponentVisible)
                     {
-                        firstVisisble = false;
+                        firstVisible = false;
                     }
 
                     containerTemplate.Children.Add(componentTemplate, 0, i);
@@ -305,14 +305,14 @@ namespace DALDELIO.Area.Magazine.Templates
                     var componentTemplate = new ImageText5Component();
                     componentTemplate.Text = string.IsNullOrEmpty(item.Value) ? "" : item.Value;
                     componentTemplate.ImageURI = string.IsNullOrEmpty(item.ImageUrl) ? "" : item.ImageUrl;
-                    if (item.Position > 2 && item.IsComponentVisible && firstVisisble == false)
+                    if (item.Position > 2 && item.IsComponentVisible && firstVisible == false)
                     {
                         componentTemplate.Margin = new Thickness(0, 20, 0, 0);
                     }
 
                     if (item.IsComponentVisible)
                     {
-                        firstVisisble = false;
+                        firstVisible = false;
                     }
 
                     containerTemplate.Children.Add(componentTemplate, 0, i);

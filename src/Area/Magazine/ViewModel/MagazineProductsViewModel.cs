@@ -48,11 +48,11 @@ namespace DALDELIO.Area.Magazine.ViewModel
             set => SetProperty(ref _itemsCount, value);
         }
 
-        string _MagazineTitle;
+        string _magazineTitle;
         public string MagazineTitle
         {
-            get => _MagazineTitle;
-            set => SetProperty(ref _MagazineTitle, value);
+            get => _magazineTitle;
+            set => SetProperty(ref _magazineTitle, value);
         }
         string _searchText;
         public string SearchText
@@ -122,8 +122,8 @@ namespace DALDELIO.Area.Magazine.ViewModel
         {
             // A null result leaves the shown quantities unchanged; otherwise every shown item with
             // this id gets quantity 1.
-            var ret = await BaseMoveProductToWishList(id).ConfigureAwait(false);
-            if (ret != null)
+            var cartOutput = await BaseMoveProductToWishList(id).ConfigureAwait(false);
+            if (cartOutput != null)
             {
                 for (int i = 0; i < Items.Count; i++)
                 {

@@ -6,14 +6,14 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
 {
     public partial class ImageText1Component : Grid
     {
-        private double imageHeigth;
-        private double labelHeigth;
+        private double imageDisplayHeight;
+        private double labelHeight;
 
         public ImageText1Component()
         {
             InitializeComponent();
-            imageHeigth = 0;
-            labelHeigth = 0;
+            imageDisplayHeight = 0;
+            labelHeight = 0;
         }
         #region Bindable Properties
         public static readonly BindableProperty ImageURIProperty = BindableProperty.Create(
@@ -89,26 +89,26 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
         {
             simpleTextLabel.Text = newValue;
         }
-        public static readonly BindableProperty TextBackroundColorProperty =BindableProperty.Create(
-            propertyName: "TextBackroundColor",
+        public static readonly BindableProperty TextBackgroundColorProperty =BindableProperty.Create(
+            propertyName: "TextBackgroundColor",
             returnType: typeof(string),
             declaringType: typeof(ImageText1Component),
             defaultValue: default(string),
             defaultBindingMode: BindingMode.OneWay,
             validateValue: null,
-            propertyChanged: TextBackroundColorPropertyChanged
+            propertyChanged: TextBackgroundColorPropertyChanged
             );
-        public string TextBackroundColor
+        public string TextBackgroundColor
         {
-            get { return (string)GetValue(TextBackroundColorProperty); }
-            set { SetValue(TextBackroundColorProperty, value); }
+            get { return (string)GetValue(TextBackgroundColorProperty); }
+            set { SetValue(TextBackgroundColorProperty, value); }
         }
-        static void TextBackroundColorPropertyChanged(BindableObject bindable, object oldValue, object newValue)
+        static void TextBackgroundColorPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var control = (ImageText1Component)bindable;
-            control.SetTextBackroundColorPropertyChanged((string)newValue);
+            control.SetTextBackgroundColorPropertyChanged((string)newValue);
         }
-        void SetTextBackroundColorPropertyChanged(string newValue)
+        void SetTextBackgroundColorPropertyChanged(string newValue)
         {
             // The value must be a hex colour string accepted by Color.FromHex.
             Color color = Color.FromHex(newValue);
@@ -124,11 +124,11 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
             // Original sizes are in pixels, so dividing by density puts them in the same units as
             // WidthXamarin.
             var imageWidth = fullsizeImageWidth / deviceScreenModel.Density;
-            var imageGHeight = fullsizeImageHeight / deviceScreenModel.Density;
+            var imageHeight = fullsizeImageHeight / deviceScreenModel.Density;
             // Scale factor that stretches the image's device-independent width to the screen width
             // less 20; e.g. a 1080-pixel-wide image at density 3 is 360 wide, and on a 380-wide
             // screen the factor is 1.
-            var multiplexor = screenWidth / imageWidth;
+            var scale = screenWidth / imageWidth;
             var extraPixels = 2;
             // The trim grows from 2 to 3 only for images taller than 600 source pixels, before
             // density scaling.
@@ -136,13 +136,13 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
             {
                 extraPixels = 3;
             }       
-            imageHeigth = imageGHeight * multiplexor -extraPixels;
+            imageDisplayHeight = imageHeight * scale -extraPixels;
             SetHeights();       
         }
     
         void simpleTextLabel_SizeChanged(object sender, System.EventArgs e)
         {
-            labelHeigth = simpleTextLabel.Height;
+            labelHeight = simpleTextLabel.Height;
             SetHeights();
         }
         private void SetHeights()
@@ -150,27 +150,27 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
             double calculatedHeight;
             // Heights arrive from two independent events, image load and label resize, so nothing
             // is applied until both have reported a positive value.
-            if (labelHeigth > 0 && imageHeigth > 0)
+            if (labelHeight > 0 && imageDisplayHeight > 0)
             {
                 // The caption's top sits at 0.73 of the image height, so the part below the image
                 // is the caption height minus the 0.27 it covers, and +20 pads the bottom; e.g.
                 // label 100, image 400 gives 100 - 108 + 20 = 12 below the image.
-                calculatedHeight = labelHeigth - (imageHeigth * 0.27) + 20;
+                calculatedHeight = labelHeight - (imageDisplayHeight * 0.27) + 20;
                 // Size requests must be set on the main thread; the work is posted there when this
                 // runs from a loader or layout callback on another thread.
                 if (MainThread.IsMainThread)
                 {
-                    HeightRequest = imageHeigth + calculatedHeight;
-                    simpleImage.HeightRequest = imageHeigth;
-                    relative.HeightRequest = imageHeigth;
+                    HeightRequest = imageDisplayHeight + calculatedHeight;
+                    simpleImage.HeightRequest = imageDisplayHeight;
+                    relative.HeightRequest = imageDisplayHeight;
                 }
                 else
                 {
                     MainThread.BeginInvokeOnMainThread(() =>
                     {
-                        HeightRequest = imageHeigth + calculatedHeight;
-                        simpleImage.HeightRequest = imageHeigth;
-                        relative.HeightRequest = imageHeigth;
+                        HeightRequest = imageDisplayHeight + calculatedHeight;
+                        simpleImage.HeightRequest = imageDisplayHeight;
+                        relative.HeightRequest = imageDisplayHeight;
                     });
                 }
             }

@@ -8,8 +8,8 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
 {
     public partial class ImageText4Component : Grid
     {
-        private double imageHeigth;
-        private double labelHeigth;
+        private double imageDisplayHeight;
+        private double labelHeight;
 
         #region "Properties, delegates"
         public static readonly BindableProperty ImageURIProperty =
@@ -81,21 +81,21 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
             this.simpleImage.IsVisible = true;
         }
 
-        public static readonly BindableProperty TextBackroundColorProperty =
-        BindableProperty.Create("TextBackroundColor", typeof(string), typeof(ImageText4Component), propertyChanged: TextBackroundColorPropertyChanged);
+        public static readonly BindableProperty TextBackgroundColorProperty =
+        BindableProperty.Create("TextBackgroundColor", typeof(string), typeof(ImageText4Component), propertyChanged: TextBackgroundColorPropertyChanged);
 
-        public string TextBackroundColor
+        public string TextBackgroundColor
         {
-            get { return (string)GetValue(TextBackroundColorProperty); }
-            set { SetValue(TextBackroundColorProperty, value); }
+            get { return (string)GetValue(TextBackgroundColorProperty); }
+            set { SetValue(TextBackgroundColorProperty, value); }
         }
 
-        private static void TextBackroundColorPropertyChanged(BindableObject bindable, object oldValue, object newValue)
+        private static void TextBackgroundColorPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            (bindable as ImageText4Component).SetTextBackroundColorPropertyChanged((string)newValue);
+            (bindable as ImageText4Component).SetTextBackgroundColorPropertyChanged((string)newValue);
         }
 
-        private void SetTextBackroundColorPropertyChanged(string newValue)
+        private void SetTextBackgroundColorPropertyChanged(string newValue)
         {
             // Null or empty leaves the text background transparent.
             if (string.IsNullOrEmpty(newValue))
@@ -121,8 +121,8 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
         public ImageText4Component()
         {
             InitializeComponent();
-            this.imageHeigth = 0;
-            this.labelHeigth = 0;
+            this.imageDisplayHeight = 0;
+            this.labelHeight = 0;
 
 
         }
@@ -147,7 +147,7 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
             int trimScale = 2;
             // Pictures taller than 600 source pixels lose 3 units instead of 2.
             if (imageHeight > 600) { trimScale = 3; }
-            this.imageHeigth = xamarinImageHeight * scale-trimScale;
+            this.imageDisplayHeight = xamarinImageHeight * scale-trimScale;
 
             this.SetHeights();
 
@@ -157,28 +157,28 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
         {
             // Nothing is applied until both the image load and the label layout have reported a
             // positive height; they may arrive in either order.
-            if (this.labelHeigth > 0 && this.imageHeigth > 0)
+            if (this.labelHeight > 0 && this.imageDisplayHeight > 0)
             {
                 // The label starts at 65% of the image height, so it overlaps the image by the
-                // remaining 35%; only labelHeigth minus 27% of the image is added below it, plus
+                // remaining 35%; only labelHeight minus 27% of the image is added below it, plus
                 // 20. Example: image 400, label 150 gives 150 - 108 + 20 = 62, so the tile
                 // requests 462.
-                double calculatedHeight = this.labelHeigth - this.imageHeigth*0.27 +20;
+                double calculatedHeight = this.labelHeight - this.imageDisplayHeight*0.27 +20;
                 if (MainThread.IsMainThread)
                 {
-                    this.HeightRequest = imageHeigth + calculatedHeight;
+                    this.HeightRequest = imageDisplayHeight + calculatedHeight;
                     // The image and the layout take only the image height, while the tile also
                     // reserves the room the text needs below it.
-                    this.simpleImage.HeightRequest = this.imageHeigth;
-                    this.relative.HeightRequest = this.imageHeigth;
+                    this.simpleImage.HeightRequest = this.imageDisplayHeight;
+                    this.relative.HeightRequest = this.imageDisplayHeight;
                 }
                 else
                 {
                     MainThread.BeginInvokeOnMainThread(() =>
                     {
-                        this.HeightRequest = imageHeigth + calculatedHeight;
-                        this.simpleImage.HeightRequest = this.imageHeigth;
-                        this.relative.HeightRequest = this.imageHeigth;
+                        this.HeightRequest = imageDisplayHeight + calculatedHeight;
+                        this.simpleImage.HeightRequest = this.imageDisplayHeight;
+                        this.relative.HeightRequest = this.imageDisplayHeight;
 
                     });
                 }
@@ -193,7 +193,7 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
            
 
             // The label's laid-out height feeds the tile height; every size change recomputes it.
-            this.labelHeigth = this.simpleTextLabel.Height;
+            this.labelHeight = this.simpleTextLabel.Height;
             this.SetHeights();
         }
     }

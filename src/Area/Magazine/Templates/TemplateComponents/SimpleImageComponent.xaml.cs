@@ -109,22 +109,22 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
         #endregion
 
 
-        #region SetBrushBackround
-        public static readonly BindableProperty SetBrushBackroundProperty =
-            BindableProperty.Create(nameof(SetBrushBackround),
+        #region SetBrushBackground
+        public static readonly BindableProperty SetBrushBackgroundProperty =
+            BindableProperty.Create(nameof(SetBrushBackground),
                 typeof(bool),
-                typeof(SimpleImageComponent), propertyChanged: SetBrushBackroundPropertyChanged);
-        public bool SetBrushBackround
+                typeof(SimpleImageComponent), propertyChanged: SetBrushBackgroundPropertyChanged);
+        public bool SetBrushBackground
             {
-            get => (bool)GetValue(SetBrushBackroundProperty);
-            set => SetValue(SetBrushBackroundProperty, value);
+            get => (bool)GetValue(SetBrushBackgroundProperty);
+            set => SetValue(SetBrushBackgroundProperty, value);
             }
-        private static void SetBrushBackroundPropertyChanged(BindableObject bindable, object oldValue, object newValue)
+        private static void SetBrushBackgroundPropertyChanged(BindableObject bindable, object oldValue, object newValue)
             {
-            (bindable as SimpleImageComponent).SetBrushBackroundPropertyChangedMethod(newValue);
+            (bindable as SimpleImageComponent).SetBrushBackgroundPropertyChangedMethod(newValue);
             }
 
-        private void SetBrushBackroundPropertyChangedMethod(object newValue)
+        private void SetBrushBackgroundPropertyChangedMethod(object newValue)
             {
             // Only true resets the background; setting false leaves the current background in
             // place.

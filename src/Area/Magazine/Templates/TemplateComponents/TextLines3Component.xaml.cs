@@ -21,8 +21,8 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
 
         private static void TextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            var c = (TextLines3Component)bindable;
-            c.SetTextPropertyChanged((string)newValue);
+            var control = (TextLines3Component)bindable;
+            control.SetTextPropertyChanged((string)newValue);
         }
         private void SetTextPropertyChanged(string newValue)
         {

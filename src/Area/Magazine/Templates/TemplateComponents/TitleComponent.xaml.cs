@@ -21,8 +21,8 @@ namespace DALDELIO.Area.Magazine.Templates.TemplateComponents
 
         private static void TitlePropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            var c = (TitleComponent)bindable;
-            c.SetTitlePropertyChanged((string)newValue);
+            var control = (TitleComponent)bindable;
+            control.SetTitlePropertyChanged((string)newValue);
         }
         private void SetTitlePropertyChanged(string newValue)
         {
