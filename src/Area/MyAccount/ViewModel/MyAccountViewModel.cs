@@ -127,7 +127,7 @@ namespace DALDELIO.Area.MyAccount.ViewModel
             }
         }
 
-        #region FieldsEdditable
+        #region FieldsEditable
         /// <summary>
         /// Property for is Partner code editable
         /// </summary>
@@ -283,7 +283,7 @@ namespace DALDELIO.Area.MyAccount.ViewModel
         }
 
         /// <summary>
-        /// Toogle fields to Editable mode
+        /// Toggle fields to Editable mode
         /// </summary>
         /// <param name="FieldName"></param>
         /// <returns></returns>
